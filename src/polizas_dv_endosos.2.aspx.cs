@@ -2,17 +2,8 @@ using System;
 using System.Web;
 using System.Web.SessionState;
 using GeneXus.Application;
-using GeneXus.Cache;
-using GeneXus.Data;
 using GeneXus.Http;
-using GeneXus.Http.Server;
-using GeneXus.Procedure;
-using GeneXus.Resources;
-using GeneXus.Servicios;
-using GeneXus.Storage;
 using GeneXus.Utils;
-using GeneXus.Web.Security;
-using GeneXus.XML;
 using System.Xml.Serialization;
 namespace GeneXus.Programs
 {

@@ -1,15 +1,8 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Cache;
-using GeneXus.Data;
-using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.Web;
-using GeneXus.Web.Security;
 using GeneXus.WebControls;
-using GeneXus.XML;
-using GeneXus.Services;
-using GeneXus.Search;
 using System.Web;
 using System.Web.SessionState;
 namespace GeneXus.Programs

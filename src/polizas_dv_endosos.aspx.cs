@@ -4,21 +4,11 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using GeneXus.Application;
-using GeneXus.Cache;
-using GeneXus.Data;
 using GeneXus.Http;
-using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.Web;
-using GeneXus.Web.Security;
-using GeneXus.Web.Theme;
 using GeneXus.WebControls;
-using GeneXus.XML;
-using GeneXus.Services;
 using System.Xml.Serialization;
-using GeneXus.SOAP;
-using GeneXus.SOAP.Messages;
-using GeneXus.Web.Notifications;
 using System.Web.SessionState;
 namespace GeneXus.Programs
 {

@@ -1,4 +1,3 @@
-using GeneXus;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;

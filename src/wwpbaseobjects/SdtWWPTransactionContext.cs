@@ -1,0 +1,107 @@
+using System;
+using System.Xml.Serialization;
+using GeneXus.Utils;
+using GeneXus.Application;
+namespace GeneXus.Programs.wwpbaseobjects {
+   [XmlRoot(ElementName = "WWPTransactionContext" )]
+   [XmlType(TypeName =  "WWPTransactionContext" , Namespace = "PortalCorredores" )]
+   [Serializable]
+   public class SdtWWPTransactionContext : GxUserType
+   {
+      public SdtWWPTransactionContext( )
+      {
+         /* Constructor for serialization */
+      }
+
+      public SdtWWPTransactionContext( IGxContext context )
+      {
+         this.context = context;
+         initialize();
+      }
+
+      [  SoapElement( ElementName = "CallerObject" )]
+      [  XmlElement( ElementName = "CallerObject"   )]
+      public string gxTpr_Callerobject
+      {
+         get {
+            return gxTv_SdtWWPTransactionContext_Callerobject ;
+         }
+
+         set {
+            gxTv_SdtWWPTransactionContext_Callerobject = value;
+         }
+
+      }
+
+      [  SoapElement( ElementName = "CallerOnDelete" )]
+      [  XmlElement( ElementName = "CallerOnDelete"   )]
+      public bool gxTpr_Callerondelete
+      {
+         get {
+            return gxTv_SdtWWPTransactionContext_Callerondelete ;
+         }
+
+         set {
+            gxTv_SdtWWPTransactionContext_Callerondelete = value;
+         }
+
+      }
+
+      [  SoapElement( ElementName = "CallerURL" )]
+      [  XmlElement( ElementName = "CallerURL"   )]
+      public string gxTpr_Callerurl
+      {
+         get {
+            return gxTv_SdtWWPTransactionContext_Callerurl ;
+         }
+
+         set {
+            gxTv_SdtWWPTransactionContext_Callerurl = value;
+         }
+
+      }
+
+      [  SoapElement( ElementName = "TransactionName" )]
+      [  XmlElement( ElementName = "TransactionName"   )]
+      public string gxTpr_Transactionname
+      {
+         get {
+            return gxTv_SdtWWPTransactionContext_Transactionname ;
+         }
+
+         set {
+            gxTv_SdtWWPTransactionContext_Transactionname = value;
+         }
+
+      }
+
+      [  SoapElement( ElementName = "Attributes" )]
+      [  XmlArray( ElementName = "Attributes"  )]
+      [  XmlArrayItemAttribute( ElementName= "Attribute"  , IsNullable=false )]
+      public GXBaseCollection<SdtWWPTransactionContext_Attribute> gxTpr_Attributes
+      {
+         get {
+            if ( gxTv_SdtWWPTransactionContext_Attributes == null )
+            {
+               gxTv_SdtWWPTransactionContext_Attributes = new GXBaseCollection<SdtWWPTransactionContext_Attribute>( context, "WWPTransactionContext.Attribute", "");
+            }
+            return gxTv_SdtWWPTransactionContext_Attributes ;
+         }
+
+      }
+
+      public void initialize( )
+      {
+         gxTv_SdtWWPTransactionContext_Callerobject = "";
+         gxTv_SdtWWPTransactionContext_Callerurl = "";
+         gxTv_SdtWWPTransactionContext_Transactionname = "";
+      }
+
+      private string gxTv_SdtWWPTransactionContext_Callerobject ;
+      private bool gxTv_SdtWWPTransactionContext_Callerondelete ;
+      private string gxTv_SdtWWPTransactionContext_Callerurl ;
+      private string gxTv_SdtWWPTransactionContext_Transactionname ;
+      private GXBaseCollection<SdtWWPTransactionContext_Attribute> gxTv_SdtWWPTransactionContext_Attributes ;
+   }
+
+}

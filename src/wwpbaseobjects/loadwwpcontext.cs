@@ -1,0 +1,36 @@
+using GeneXus.Utils;
+using GeneXus.Application;
+using GeneXus.Procedure;
+namespace GeneXus.Programs.wwpbaseobjects {
+   public class loadwwpcontext : GXProcedure
+   {
+      public loadwwpcontext( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( out SdtWWPContext aP0_WWPContext )
+      {
+         initialize();
+         executePrivate();
+         aP0_WWPContext=this.AV8WWPContext;
+      }
+
+      void executePrivate( )
+      {
+         AV8WWPContext.FromXml(AV9Session.Get("WWPContext"), null, "WWPContext", "PortalCorredores");
+         this.cleanup();
+      }
+
+      public override void initialize( )
+      {
+         AV8WWPContext = new SdtWWPContext(context);
+         AV9Session = context.GetSession();
+      }
+
+      private SdtWWPContext AV8WWPContext ;
+      private IGxSession AV9Session ;
+   }
+
+}
