@@ -1022,7 +1022,10 @@ namespace GeneXus.Programs {
 
    public class polizas_dv_endosos__sc3 : DataStoreHelperBase, IDataStoreHelper
    {
-      protected Object[] conditional_H00492( IGxContext context ,
+      /* H00492 (cursor 0, the page in order) and H00493 (cursor 1, the count) share their
+         conditions: session and policy always, each filter only when it is set;
+         GXv_int4[i] = 1 leaves parameter i out. */
+      protected Object[] conditional_H00492( int cursor ,
                                              short AV287Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero ,
                                              short AV288Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to ,
                                              string AV290Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel ,
@@ -1037,12 +1040,98 @@ namespace GeneXus.Programs {
                                              bool AV37OrderedDsc )
       {
          System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
-         string scmdbuf;
          short[] GXv_int4 = new short[16];
-         Object[] GXv_Object5 = new Object[2];
+         Object[] GXv_Object5 = new Object[] {"", GXv_int4};
          string sOrderString;
-         scmdbuf = "SELECT PCTable_PolizaPlanPagoId, PCTable_PolizaPlanPagoDocumentadoFolio, PCTable_PolizaPolizaEndosoMonto, PCTable_PolizaPolizaEndosoFechaEmision, PCTable_PolizaTipoEndosoNombre, PCTable_PolizaTipoEndosoCodigo, PCTable_PolizaaPolizaEndosoNumero, PCTable_PolizaaPolizaNumero, PCTable_PolizaSecuencia, PCTable_PolizaSesionId FROM PCTABLE_POLIZA";
-         conditional_where( sWhereString, GXv_int4, AV287Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero, AV288Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to, AV290Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel, AV289Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre, AV291Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision, AV292Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to, AV293Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto, AV294Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to, AV296Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel, AV295Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio) ;
+         AddWhere(sWhereString, "(PCTable_PolizaSesionId = ( ?))");
+         AddWhere(sWhereString, "(PCTable_PolizaaPolizaNumero = ( ?))");
+         AddWhere(sWhereString, "(PCTable_PolizaSesionId = ( ?))");
+         AddWhere(sWhereString, "(PCTable_PolizaaPolizaNumero = ( ?))");
+         if ( ! (0==AV287Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero) )
+         {
+            AddWhere(sWhereString, "(PCTable_PolizaaPolizaEndosoNumero >= ?)");
+         }
+         else
+         {
+            GXv_int4[4] = 1;
+         }
+         if ( ! (0==AV288Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to) )
+         {
+            AddWhere(sWhereString, "(PCTable_PolizaaPolizaEndosoNumero <= ?)");
+         }
+         else
+         {
+            GXv_int4[5] = 1;
+         }
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( AV290Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel)) && ! String.IsNullOrEmpty(StringUtil.RTrim( AV289Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre)) )
+         {
+            AddWhere(sWhereString, "(PCTable_PolizaTipoEndosoNombre like ?)");
+         }
+         else
+         {
+            GXv_int4[6] = 1;
+         }
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV290Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel)) )
+         {
+            AddWhere(sWhereString, "(PCTable_PolizaTipoEndosoNombre = ( ?))");
+         }
+         else
+         {
+            GXv_int4[7] = 1;
+         }
+         if ( ! (DateTime.MinValue==AV291Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision) )
+         {
+            AddWhere(sWhereString, "(PCTable_PolizaPolizaEndosoFechaEmision >= ?)");
+         }
+         else
+         {
+            GXv_int4[8] = 1;
+         }
+         if ( ! (DateTime.MinValue==AV292Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to) )
+         {
+            AddWhere(sWhereString, "(PCTable_PolizaPolizaEndosoFechaEmision <= ?)");
+         }
+         else
+         {
+            GXv_int4[9] = 1;
+         }
+         if ( ! (Convert.ToDecimal(0)==AV293Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto) )
+         {
+            AddWhere(sWhereString, "(PCTable_PolizaPolizaEndosoMonto >= ?)");
+         }
+         else
+         {
+            GXv_int4[10] = 1;
+         }
+         if ( ! (Convert.ToDecimal(0)==AV294Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to) )
+         {
+            AddWhere(sWhereString, "(PCTable_PolizaPolizaEndosoMonto <= ?)");
+         }
+         else
+         {
+            GXv_int4[11] = 1;
+         }
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( AV296Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel)) && ! String.IsNullOrEmpty(StringUtil.RTrim( AV295Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio)) )
+         {
+            AddWhere(sWhereString, "(PCTable_PolizaPlanPagoDocumentadoFolio like ?)");
+         }
+         else
+         {
+            GXv_int4[12] = 1;
+         }
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV296Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel)) )
+         {
+            AddWhere(sWhereString, "(PCTable_PolizaPlanPagoDocumentadoFolio = ( ?))");
+         }
+         else
+         {
+            GXv_int4[13] = 1;
+         }
+         if ( cursor == 1 )
+         {
+            GXv_Object5[0] = "SELECT COUNT(*) FROM PCTABLE_POLIZA" + sWhereString;
+            return GXv_Object5 ;
+         }
          if ( AV36OrderedBy == 2 )
          {
             sOrderString = " ORDER BY PCTable_PolizaTipoEndosoNombre";
@@ -1067,146 +1156,15 @@ namespace GeneXus.Programs {
          {
             sOrderString += " DESC";
          }
-         scmdbuf = scmdbuf + sWhereString + sOrderString + ", PCTable_PolizaSesionId, PCTable_PolizaSecuencia" + " OFFSET ? LIMIT ?";
-         GXv_Object5[0] = scmdbuf;
-         GXv_Object5[1] = GXv_int4;
+         GXv_Object5[0] = "SELECT PCTable_PolizaPlanPagoId, PCTable_PolizaPlanPagoDocumentadoFolio, PCTable_PolizaPolizaEndosoMonto, PCTable_PolizaPolizaEndosoFechaEmision, PCTable_PolizaTipoEndosoNombre, PCTable_PolizaTipoEndosoCodigo, PCTable_PolizaaPolizaEndosoNumero, PCTable_PolizaaPolizaNumero, PCTable_PolizaSecuencia, PCTable_PolizaSesionId FROM PCTABLE_POLIZA" + sWhereString + sOrderString + ", PCTable_PolizaSesionId, PCTable_PolizaSecuencia OFFSET ? LIMIT ?";
          return GXv_Object5 ;
-      }
-
-      protected Object[] conditional_H00493( IGxContext context ,
-                                             short AV287Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero ,
-                                             short AV288Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to ,
-                                             string AV290Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel ,
-                                             string AV289Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre ,
-                                             DateTime AV291Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision ,
-                                             DateTime AV292Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to ,
-                                             decimal AV293Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto ,
-                                             decimal AV294Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to ,
-                                             string AV296Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel ,
-                                             string AV295Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio )
-      {
-         System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
-         short[] GXv_int6 = new short[14];
-         Object[] GXv_Object7 = new Object[2];
-         conditional_where( sWhereString, GXv_int6, AV287Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero, AV288Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to, AV290Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel, AV289Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre, AV291Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision, AV292Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to, AV293Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto, AV294Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to, AV296Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel, AV295Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio) ;
-         GXv_Object7[0] = "SELECT COUNT(*) FROM PCTABLE_POLIZA" + sWhereString;
-         GXv_Object7[1] = GXv_int6;
-         return GXv_Object7 ;
-      }
-
-      /* The conditions of H00492 and H00493: parameters 0 to 3 (session and policy) always, the
-         filters only when set; GXv_int[i] = 1 leaves parameter i out. */
-      protected void conditional_where( System.Text.StringBuilder sWhereString ,
-                                        short[] GXv_int ,
-                                        short AV287Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero ,
-                                        short AV288Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to ,
-                                        string AV290Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel ,
-                                        string AV289Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre ,
-                                        DateTime AV291Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision ,
-                                        DateTime AV292Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to ,
-                                        decimal AV293Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto ,
-                                        decimal AV294Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to ,
-                                        string AV296Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel ,
-                                        string AV295Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio )
-      {
-         AddWhere(sWhereString, "(PCTable_PolizaSesionId = ( ?))");
-         AddWhere(sWhereString, "(PCTable_PolizaaPolizaNumero = ( ?))");
-         AddWhere(sWhereString, "(PCTable_PolizaSesionId = ( ?))");
-         AddWhere(sWhereString, "(PCTable_PolizaaPolizaNumero = ( ?))");
-         if ( ! (0==AV287Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero) )
-         {
-            AddWhere(sWhereString, "(PCTable_PolizaaPolizaEndosoNumero >= ?)");
-         }
-         else
-         {
-            GXv_int[4] = 1;
-         }
-         if ( ! (0==AV288Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to) )
-         {
-            AddWhere(sWhereString, "(PCTable_PolizaaPolizaEndosoNumero <= ?)");
-         }
-         else
-         {
-            GXv_int[5] = 1;
-         }
-         if ( String.IsNullOrEmpty(StringUtil.RTrim( AV290Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel)) && ! String.IsNullOrEmpty(StringUtil.RTrim( AV289Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre)) )
-         {
-            AddWhere(sWhereString, "(PCTable_PolizaTipoEndosoNombre like ?)");
-         }
-         else
-         {
-            GXv_int[6] = 1;
-         }
-         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV290Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel)) )
-         {
-            AddWhere(sWhereString, "(PCTable_PolizaTipoEndosoNombre = ( ?))");
-         }
-         else
-         {
-            GXv_int[7] = 1;
-         }
-         if ( ! (DateTime.MinValue==AV291Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision) )
-         {
-            AddWhere(sWhereString, "(PCTable_PolizaPolizaEndosoFechaEmision >= ?)");
-         }
-         else
-         {
-            GXv_int[8] = 1;
-         }
-         if ( ! (DateTime.MinValue==AV292Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to) )
-         {
-            AddWhere(sWhereString, "(PCTable_PolizaPolizaEndosoFechaEmision <= ?)");
-         }
-         else
-         {
-            GXv_int[9] = 1;
-         }
-         if ( ! (Convert.ToDecimal(0)==AV293Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto) )
-         {
-            AddWhere(sWhereString, "(PCTable_PolizaPolizaEndosoMonto >= ?)");
-         }
-         else
-         {
-            GXv_int[10] = 1;
-         }
-         if ( ! (Convert.ToDecimal(0)==AV294Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to) )
-         {
-            AddWhere(sWhereString, "(PCTable_PolizaPolizaEndosoMonto <= ?)");
-         }
-         else
-         {
-            GXv_int[11] = 1;
-         }
-         if ( String.IsNullOrEmpty(StringUtil.RTrim( AV296Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel)) && ! String.IsNullOrEmpty(StringUtil.RTrim( AV295Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio)) )
-         {
-            AddWhere(sWhereString, "(PCTable_PolizaPlanPagoDocumentadoFolio like ?)");
-         }
-         else
-         {
-            GXv_int[12] = 1;
-         }
-         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV296Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel)) )
-         {
-            AddWhere(sWhereString, "(PCTable_PolizaPlanPagoDocumentadoFolio = ( ?))");
-         }
-         else
-         {
-            GXv_int[13] = 1;
-         }
       }
 
       public override Object [] getDynamicStatement( int cursor ,
                                                      IGxContext context ,
                                                      Object [] dynConstraints )
       {
-         switch ( cursor )
-         {
-               case 0 :
-                     return conditional_H00492(context, (short)dynConstraints[0] , (short)dynConstraints[1] , (string)dynConstraints[2] , (string)dynConstraints[3] , (DateTime)dynConstraints[4] , (DateTime)dynConstraints[5] , (decimal)dynConstraints[6] , (decimal)dynConstraints[7] , (string)dynConstraints[8] , (string)dynConstraints[9] , (short)dynConstraints[15] , (bool)dynConstraints[16] );
-               case 1 :
-                     return conditional_H00493(context, (short)dynConstraints[0] , (short)dynConstraints[1] , (string)dynConstraints[2] , (string)dynConstraints[3] , (DateTime)dynConstraints[4] , (DateTime)dynConstraints[5] , (decimal)dynConstraints[6] , (decimal)dynConstraints[7] , (string)dynConstraints[8] , (string)dynConstraints[9] );
-         }
-         return base.getDynamicStatement(cursor, context, dynConstraints);
+         return conditional_H00492(cursor, (short)dynConstraints[0] , (short)dynConstraints[1] , (string)dynConstraints[2] , (string)dynConstraints[3] , (DateTime)dynConstraints[4] , (DateTime)dynConstraints[5] , (decimal)dynConstraints[6] , (decimal)dynConstraints[7] , (string)dynConstraints[8] , (string)dynConstraints[9] , (short)dynConstraints[15] , (bool)dynConstraints[16] );
       }
 
       public ICursor[] getCursors( )

@@ -7,6 +7,7 @@ using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Npgsql;
 using Xunit;
@@ -19,6 +20,7 @@ public class Browser
 {
    public readonly string Url;
    public HttpStatusCode Status;
+   public string Page = "";
    readonly HttpClient client;
 
    public Browser(string url)
@@ -34,10 +36,25 @@ public class Browser
       return Read(client.PostAsync(Url + pathAndQuery, new FormUrlEncodedContent(form)));
    }
 
+   // Posts the last page's form back to it, as a browser would, with the given fields changed.
+   public string Submit(params string[] fieldValues)
+   {
+      var form = new Dictionary<string, string>();
+      foreach (Match m in Regex.Matches(raw, "<input type=\"(?:hidden|text)\" name=\"([^\"]+)\"[^>]*?value=\"([^\"]*)\""))
+         form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
+      for (int i = 0; i < fieldValues.Length; i += 2)
+         form[fieldValues[i]] = fieldValues[i + 1];
+      return Post(path, form);
+   }
+
+   string path, raw;
+
    string Read(System.Threading.Tasks.Task<HttpResponseMessage> r)
    {
+      path = r.Result.RequestMessage.RequestUri.PathAndQuery.TrimStart('/');
       Status = r.Result.StatusCode;
-      return r.Result.Content.ReadAsStringAsync().Result;
+      raw = r.Result.Content.ReadAsStringAsync().Result;
+      return Page = WebUtility.HtmlDecode(raw);
    }
 }
 
@@ -45,6 +62,7 @@ public class Browser
 public class Site : Browser, IDisposable
 {
    public static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
+   static readonly string Connection = ConfigurationManager.AppSettings["Connection-SC3"];
    readonly Process host;
 
    public Site() : base("http://127.0.0.1:" + FreePort() + "/")
@@ -62,7 +80,7 @@ public class Site : Browser, IDisposable
    // Runs sql with `?` markers replaced in order by args; returns the first column of the first row.
    public static object Sql(string sql, params object[] args)
    {
-      using (var c = new NpgsqlConnection(ConfigurationManager.AppSettings["Connection-SC3"]))
+      using (var c = new NpgsqlConnection(Connection))
       {
          c.Open();
          var parts = sql.Split('?');

@@ -3,8 +3,9 @@
 // that the page and its objects call.
 using System;
 using System.Collections.Generic;
-using System.Configuration;
+using System.Linq;
 using System.Web;
+using System.Xml.Linq;
 using GeneXus.Http;
 using GeneXus.Utils;
 using Npgsql;
@@ -130,7 +131,7 @@ namespace GeneXus.Application
 			NpgsqlConnection connection;
 			if (!connections.TryGetValue(dataStore, out connection))
 			{
-				connection = new NpgsqlConnection(ConfigurationManager.AppSettings["Connection-" + dataStore]);
+				connection = new NpgsqlConnection(XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Descendants("add").First(a => (string)a.Attribute("key") == "Connection-" + dataStore).Attribute("value").Value);
 				connection.Open();
 				connections[dataStore] = connection;
 			}
