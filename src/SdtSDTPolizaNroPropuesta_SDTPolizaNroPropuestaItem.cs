@@ -20,7 +20,6 @@ namespace GeneXus.Programs {
          initialize();
       }
 
-      [SoapElement(ElementName = "DocumentosNroPolizaQBE" )]
       [XmlElement(ElementName = "DocumentosNroPolizaQBE" )]
       public decimal gxTpr_Documentosnropolizaqbe
       {
@@ -34,7 +33,6 @@ namespace GeneXus.Programs {
 
       }
 
-      [SoapElement(ElementName = "DocumentosNroEndoso" )]
       [XmlElement(ElementName = "DocumentosNroEndoso" )]
       public short gxTpr_Documentosnroendoso
       {
@@ -48,7 +46,6 @@ namespace GeneXus.Programs {
 
       }
 
-      [SoapElement(ElementName = "DocumentosNroPropuesta" )]
       [XmlElement(ElementName = "DocumentosNroPropuesta" )]
       public string gxTpr_Documentosnropropuesta
       {

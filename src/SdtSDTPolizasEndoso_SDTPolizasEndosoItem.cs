@@ -20,7 +20,6 @@ namespace GeneXus.Programs {
          initialize();
       }
 
-      [SoapElement(ElementName = "PolizaNumero" )]
       [XmlElement(ElementName = "PolizaNumero" )]
       public string gxTpr_Polizanumero
       {
@@ -34,7 +33,6 @@ namespace GeneXus.Programs {
 
       }
 
-      [SoapElement(ElementName = "PolizaEndosoNumeros" )]
       [XmlElement(ElementName = "PolizaEndosoNumeros" )]
       public string gxTpr_Polizaendosonumeros
       {

@@ -35,8 +35,6 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         /* GeneXus formulas */
-         /* Output device settings */
          AV17GridState.FromXml(new GeneXus.Programs.wwpbaseobjects.loadgridstate(context).executeUdp( "Polizas_dv_EndososGridState"), null, "WWPGridState", "PortalCorredores");
          AV23GXV1 = 1;
          while ( AV23GXV1 <= AV17GridState.gxTpr_Filtervalues.Count )
@@ -81,15 +79,6 @@ namespace GeneXus.Programs {
          AV12OptionsDescJson = AV15OptionsDesc.ToJSonString(false);
          AV13OptionIndexesJson = AV16OptionIndexes.ToJSonString(false);
          this.cleanup();
-      }
-
-      public override void cleanup( )
-      {
-         CloseOpenCursors();
-      }
-
-      protected void CloseOpenCursors( )
-      {
       }
 
       public override void initialize( )

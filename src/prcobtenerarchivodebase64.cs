@@ -23,8 +23,6 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         /* GeneXus formulas */
-         /* Output device settings */
          AV10FileName = "PublicTempStorage/" + Guid.NewGuid().ToString() + ".pdf";
          Directory.CreateDirectory(context.GetPhysicalPath() + "PublicTempStorage");
          File.WriteAllBytes(context.GetPhysicalPath() + AV10FileName, Convert.FromBase64String(AV8base64));

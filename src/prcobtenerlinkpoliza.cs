@@ -27,8 +27,6 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         /* GeneXus formulas */
-         /* Output device settings */
          AV11NroPolizaQBE = NumberUtil.Val( AV8PolizaNumero, ".");
          /* Using cursor P00012 */
          pr_sc3.execute(0, new Object[] {AV11NroPolizaQBE, AV9RutCorredor});
@@ -40,15 +38,6 @@ namespace GeneXus.Programs {
          }
          pr_sc3.close(0);
          this.cleanup();
-      }
-
-      public override void cleanup( )
-      {
-         CloseOpenCursors();
-      }
-
-      protected void CloseOpenCursors( )
-      {
       }
 
       public override void initialize( )

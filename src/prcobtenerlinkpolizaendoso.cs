@@ -29,8 +29,6 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         /* GeneXus formulas */
-         /* Output device settings */
          AV12NroPolizaQBE = NumberUtil.Val( AV8PolizaNumero, ".");
          /* Using cursor P00022 */
          pr_sc3.execute(0, new Object[] {AV12NroPolizaQBE, AV9EndosoNumero, AV10RutCorredor});
@@ -42,15 +40,6 @@ namespace GeneXus.Programs {
          }
          pr_sc3.close(0);
          this.cleanup();
-      }
-
-      public override void cleanup( )
-      {
-         CloseOpenCursors();
-      }
-
-      protected void CloseOpenCursors( )
-      {
       }
 
       public override void initialize( )

@@ -25,8 +25,6 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         /* GeneXus formulas */
-         /* Output device settings */
          AV14GXV1 = 1;
          while ( AV14GXV1 <= AV8SDTPolizasEndoso.Count )
          {
@@ -51,15 +49,6 @@ namespace GeneXus.Programs {
             AV14GXV1 = (int)(AV14GXV1+1);
          }
          this.cleanup();
-      }
-
-      public override void cleanup( )
-      {
-         CloseOpenCursors();
-      }
-
-      protected void CloseOpenCursors( )
-      {
       }
 
       public override void initialize( )

@@ -28,8 +28,6 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         /* GeneXus formulas */
-         /* Output device settings */
          AV10Document = new PdfDocumentBuilder();
          AV11Font = AV10Document.AddStandard14Font(Standard14Font.Helvetica);
          AV13Line = 0;
@@ -64,15 +62,6 @@ namespace GeneXus.Programs {
             AV9base64 = Convert.ToBase64String(AV10Document.Build());
          }
          this.cleanup();
-      }
-
-      public override void cleanup( )
-      {
-         CloseOpenCursors();
-      }
-
-      protected void CloseOpenCursors( )
-      {
       }
 
       public override void initialize( )

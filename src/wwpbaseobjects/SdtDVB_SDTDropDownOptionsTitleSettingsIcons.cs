@@ -19,7 +19,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
          initialize();
       }
 
-      [  SoapElement( ElementName = "Default" )]
       [  XmlElement( ElementName = "Default"   )]
       public string gxTpr_Default
       {
@@ -33,7 +32,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       }
 
-      [  SoapElement( ElementName = "Filtered" )]
       [  XmlElement( ElementName = "Filtered"   )]
       public string gxTpr_Filtered
       {
@@ -47,7 +45,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       }
 
-      [  SoapElement( ElementName = "SortedASC" )]
       [  XmlElement( ElementName = "SortedASC"   )]
       public string gxTpr_Sortedasc
       {
@@ -61,7 +58,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       }
 
-      [  SoapElement( ElementName = "SortedDSC" )]
       [  XmlElement( ElementName = "SortedDSC"   )]
       public string gxTpr_Sorteddsc
       {

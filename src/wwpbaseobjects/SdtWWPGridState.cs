@@ -18,7 +18,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
          this.context = context;
       }
 
-      [  SoapElement( ElementName = "OrderedBy" )]
       [  XmlElement( ElementName = "OrderedBy"   )]
       public short gxTpr_Orderedby
       {
@@ -32,7 +31,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       }
 
-      [  SoapElement( ElementName = "OrderedDsc" )]
       [  XmlElement( ElementName = "OrderedDsc"   )]
       public bool gxTpr_Ordereddsc
       {
@@ -46,7 +44,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       }
 
-      [  SoapElement( ElementName = "FilterValues" )]
       [  XmlArray( ElementName = "FilterValues"  )]
       [  XmlArrayItemAttribute( ElementName= "FilterValue"  , IsNullable=false )]
       public GXBaseCollection<SdtWWPGridState_FilterValue> gxTpr_Filtervalues

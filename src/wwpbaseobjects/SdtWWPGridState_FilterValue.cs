@@ -19,7 +19,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
          initialize();
       }
 
-      [  SoapElement( ElementName = "Name" )]
       [  XmlElement( ElementName = "Name"   )]
       public string gxTpr_Name
       {
@@ -33,7 +32,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       }
 
-      [  SoapElement( ElementName = "Value" )]
       [  XmlElement( ElementName = "Value"   )]
       public string gxTpr_Value
       {
@@ -47,7 +45,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       }
 
-      [  SoapElement( ElementName = "ValueTo" )]
       [  XmlElement( ElementName = "ValueTo"   )]
       public string gxTpr_Valueto
       {
@@ -61,7 +58,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       }
 
-      [  SoapElement( ElementName = "Operator" )]
       [  XmlElement( ElementName = "Operator"   )]
       public short gxTpr_Operator
       {

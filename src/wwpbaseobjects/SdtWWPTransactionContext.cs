@@ -19,7 +19,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
          initialize();
       }
 
-      [  SoapElement( ElementName = "CallerObject" )]
       [  XmlElement( ElementName = "CallerObject"   )]
       public string gxTpr_Callerobject
       {
@@ -33,7 +32,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       }
 
-      [  SoapElement( ElementName = "CallerOnDelete" )]
       [  XmlElement( ElementName = "CallerOnDelete"   )]
       public bool gxTpr_Callerondelete
       {
@@ -47,7 +45,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       }
 
-      [  SoapElement( ElementName = "CallerURL" )]
       [  XmlElement( ElementName = "CallerURL"   )]
       public string gxTpr_Callerurl
       {
@@ -61,7 +58,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       }
 
-      [  SoapElement( ElementName = "TransactionName" )]
       [  XmlElement( ElementName = "TransactionName"   )]
       public string gxTpr_Transactionname
       {
@@ -75,7 +71,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       }
 
-      [  SoapElement( ElementName = "Attributes" )]
       [  XmlArray( ElementName = "Attributes"  )]
       [  XmlArrayItemAttribute( ElementName= "Attribute"  , IsNullable=false )]
       public GXBaseCollection<SdtWWPTransactionContext_Attribute> gxTpr_Attributes

@@ -19,7 +19,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
          initialize();
       }
 
-      [  SoapElement( ElementName = "AttributeName" )]
       [  XmlElement( ElementName = "AttributeName"   )]
       public string gxTpr_Attributename
       {
@@ -33,7 +32,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       }
 
-      [  SoapElement( ElementName = "AttributeValue" )]
       [  XmlElement( ElementName = "AttributeValue"   )]
       public string gxTpr_Attributevalue
       {
