@@ -167,12 +167,13 @@ namespace GeneXus.Http
 
 	public class GXWindow
 	{
+		Object[] returnParms;
+
 		public string Url { get; set; }
-		public Object[] ReturnParms { get; private set; }
 
 		public void SetReturnParms(Object[] parms)
 		{
-			ReturnParms = parms;
+			returnParms = parms;
 		}
 	}
 }

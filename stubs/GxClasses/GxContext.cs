@@ -19,7 +19,6 @@ namespace GeneXus.Application
 		msglist GX_msglist { get; set; }
 		short Gx_err { get; set; }
 		int wbGlbDoneStart { get; set; }
-		bool isWrapped { get; }
 		bool OutputEnabled { get; set; }
 		bool JsOutputEnabled { get; set; }
 		Dictionary<string, string> HiddenFields { get; }
@@ -69,7 +68,6 @@ namespace GeneXus.Application
 		public msglist GX_msglist { get { return msgList; } set { msgList = value; } }
 		public short Gx_err { get; set; }
 		public int wbGlbDoneStart { get; set; }
-		public bool isWrapped { get { return wrapped; } }
 		public bool OutputEnabled { get; set; } = true;
 		public bool JsOutputEnabled { get; set; } = true;
 		public Dictionary<string, string> HiddenFields { get; } = new Dictionary<string, string>();
