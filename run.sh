@@ -24,11 +24,11 @@ database() {
 case "$1" in
   test)
     database
-    dotnet build tests/tests.csproj -nologo -v q
+    dotnet build tests/tests.csproj -nologo -v q -clp:ErrorsOnly
     dotnet test tests/ --no-build -nologo
     ;;
   start)
-    dotnet build tests/tests.csproj -nologo -v q
+    dotnet build tests/tests.csproj -nologo -v q -clp:ErrorsOnly
     database
     echo "Page:    http://127.0.0.1:8080/polizas_dv_endosos.aspx?<SesionId>,<PolizaNumero>"
     echo "Sign-in: http://127.0.0.1:8080/signin.aspx?rut=<RUT>"

@@ -45,8 +45,6 @@ namespace GeneXus.Data.NTier
 
 	public class ParDef
 	{
-		public bool Nullable;
-
 		public ParDef(string name, GXType type, int len, int dec)
 		{
 		}
