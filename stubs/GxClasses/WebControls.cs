@@ -118,7 +118,7 @@ namespace GeneXus.WebControls
 		public void AddColumnProperties(string type, int visible, bool isAjax, Object[] props)
 		{
 			string name = (string)props[0], value = (string)props[1];
-			cells.Append(visible == 0 ? "<td style=\"display:none\">" : "<td>");
+			cells.Append("<td>");
 			if (visible != 0 && type == "bitmap")
 				cells.Append("<button type=\"submit\" name=\"_EventName\" value=\"" + props[2] + "\" title=\"" + HttpUtility.HtmlAttributeEncode((string)props[3]) + "\" onclick=\"this.form._EventRowId.value='" + name.Substring(name.LastIndexOf('_') + 1) + "'\"><img src=\"" + HttpUtility.HtmlAttributeEncode(value) + "\" alt=\"\"/></button>");
 			else if (visible != 0)
