@@ -360,10 +360,8 @@ namespace GeneXus.Programs {
          {
             AV217PCTable_PolizaSesionId = GetNextPar( );
             AssignAttri("", false, "AV217PCTable_PolizaSesionId", AV217PCTable_PolizaSesionId);
-            GxWebStd.gx_hidden_field( context, "gxhash_vPCTABLE_POLIZASESIONID", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV217PCTable_PolizaSesionId, "")), context));
             AV218PCTable_PolizaaPolizaNumero = GetNextPar( );
             AssignAttri("", false, "AV218PCTable_PolizaaPolizaNumero", AV218PCTable_PolizaaPolizaNumero);
-            GxWebStd.gx_hidden_field( context, "gxhash_vPCTABLE_POLIZAAPOLIZANUMERO", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV218PCTable_PolizaaPolizaNumero, "")), context));
             nGotPars = 1;
          }
       }
@@ -679,7 +677,6 @@ namespace GeneXus.Programs {
             pr_sc3.readNext(0);
          }
          GRID_nEOF = (short)(((pr_sc3.getStatus(0) == 101) ? 1 : 0));
-         GxWebStd.gx_hidden_field( context, "GRID_nEOF", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nEOF), 1, 0, ".", "")));
          pr_sc3.close(0);
          nRC_GXsfl_18 = (int)(nGXsfl_18_idx-1);
          bGXsfl_18_Refreshing = false;

@@ -52,6 +52,7 @@ namespace GeneXus.Application
 		static Dictionary<string, string> messages = new Dictionary<string, string> {
 			{ "GXM_faildate", "{0}: no es una fecha válida" },
 		};
+		static XDocument config = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
 		Dictionary<string, NpgsqlConnection> connections = new Dictionary<string, NpgsqlConnection>();
 
 		public GxContext() : this(HttpContext.Current)
@@ -129,7 +130,7 @@ namespace GeneXus.Application
 			NpgsqlConnection connection;
 			if (!connections.TryGetValue(dataStore, out connection))
 			{
-				connection = new NpgsqlConnection(XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Descendants("add").First(a => (string)a.Attribute("key") == "Connection-" + dataStore).Attribute("value").Value);
+				connection = new NpgsqlConnection(config.Descendants("add").First(a => (string)a.Attribute("key") == "Connection-" + dataStore).Attribute("value").Value);
 				connection.Open();
 				connections[dataStore] = connection;
 			}
