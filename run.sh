@@ -18,7 +18,7 @@ database() {
     "${as[@]}" pg_ctl -D $PGDATA -l $PGDATA/log -w start >/dev/null
   fi
   $PSQL -tAc "SELECT 1 FROM pg_database WHERE datname = 'polizas'" | grep -q 1 || $PSQL -c "CREATE DATABASE polizas"
-  $PSQL -d polizas -c "DROP TABLE IF EXISTS PCTABLE_POLIZA, DOCUMENTOS" -f src/polizas_dv_endosos.sql
+  $PSQL -d polizas -f src/polizas_dv_endosos.sql
 }
 
 case "$1" in

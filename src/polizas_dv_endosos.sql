@@ -1,5 +1,5 @@
 -- PostgreSQL schema standing in for datastore SC3.
-CREATE TABLE PCTABLE_POLIZA (
+CREATE TABLE IF NOT EXISTS PCTABLE_POLIZA (
   PCTable_PolizaSesionId varchar(40) NOT NULL,
   PCTable_PolizaSecuencia integer NOT NULL,
   PCTable_PolizaaPolizaNumero text NULL,
@@ -11,7 +11,7 @@ CREATE TABLE PCTABLE_POLIZA (
   PCTable_PolizaPlanPagoId bigint NOT NULL,
   PCTable_PolizaPlanPagoDocumentadoFolio varchar(40) NOT NULL,
   PRIMARY KEY (PCTable_PolizaSesionId, PCTable_PolizaSecuencia));
-CREATE TABLE DOCUMENTOS (
+CREATE TABLE IF NOT EXISTS DOCUMENTOS (
   DocumentosNroPolizaQBE numeric(18) NOT NULL,
   DocumentosNroEndoso smallint NOT NULL,
   DocumentosRutCorredor varchar(20) NOT NULL,

@@ -161,6 +161,7 @@ public class PageTests
    public void KeepsOrderAndFiltersForTheNextVisit()
    {
       Seed("J7", "7007", 60);
+      Site.Sql("UPDATE PCTABLE_POLIZA SET PCTable_PolizaPolizaEndosoFechaEmision = '2024-03-20 23:59:30' WHERE PCTable_PolizaSesionId = 'J7' AND PCTable_PolizaSecuencia = 19");
       var b = Open("J7", "7007");
       Filter(b, "PCTable_PolizaPolizaEndosoFechaEmision", "05/03/24", "20/03/24");
       var expected = Col(b.Submit("_EventName", Ddo, "DDO_GRID_Activeeventkey", "<#OrderDSC#>", "DDO_GRID_Selectedvalue_get", "3"), Numero);

@@ -26,7 +26,15 @@ namespace GeneXus.Http
 		public void ProcessRequest(HttpContext httpContext)
 		{
 			InitializeDynEvents();
-			webExecute();
+			// A request that ends in an error never reaches cleanup; its connections go back here.
+			try
+			{
+				webExecute();
+			}
+			finally
+			{
+				context.CloseConnections();
+			}
 		}
 
 		public abstract void webExecute();
