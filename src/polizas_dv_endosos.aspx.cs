@@ -26,7 +26,7 @@ namespace GeneXus.Programs
 				AV7GridState.FromXml(AV19Session.Get(AV299Pgmname+"GridState"), null, "WWPGridState", "PortalCorredores");
 			}
 			AV36OrderedBy = AV7GridState.gxTpr_Orderedby;
-			AssignAttri("", false, "AV36OrderedBy", StringUtil.LTrimStr( (decimal)(AV36OrderedBy), 4, 0));
+			AssignAttri("", false, "AV36OrderedBy", StringUtil.LTrimStr( AV36OrderedBy, 4, 0));
 			AV37OrderedDsc = AV7GridState.gxTpr_Ordereddsc;
 			AssignAttri("", false, "AV37OrderedDsc", AV37OrderedDsc);
 			// S142 runs after ordering is restored and may end the routine early through
@@ -36,15 +36,15 @@ namespace GeneXus.Programs
 			AV300GXV1 = 1;
 			while ( AV300GXV1 <= AV7GridState.gxTpr_Filtervalues.Count )
 			{
-				AV8GridStateFilterValue = ((GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue)AV7GridState.gxTpr_Filtervalues.Item(AV300GXV1));
+				AV8GridStateFilterValue = AV7GridState.gxTpr_Filtervalues.Item(AV300GXV1);
 				if ( StringUtil.StrCmp(AV8GridStateFilterValue.gxTpr_Name, "TFPCTABLE_POLIZAAPOLIZAENDOSONUMERO") == 0 )
 				{
 					// The stored text is parsed and then narrowed to short; a value outside the
 					// short range wraps instead of failing.
 					AV219TFPCTable_PolizaaPolizaEndosoNumero = (short)(NumberUtil.Val( AV8GridStateFilterValue.gxTpr_Value, "."));
-					AssignAttri("", false, "AV219TFPCTable_PolizaaPolizaEndosoNumero", StringUtil.LTrimStr( (decimal)(AV219TFPCTable_PolizaaPolizaEndosoNumero), 4, 0));
+					AssignAttri("", false, "AV219TFPCTable_PolizaaPolizaEndosoNumero", StringUtil.LTrimStr( AV219TFPCTable_PolizaaPolizaEndosoNumero, 4, 0));
 					AV220TFPCTable_PolizaaPolizaEndosoNumero_To = (short)(NumberUtil.Val( AV8GridStateFilterValue.gxTpr_Valueto, "."));
-					AssignAttri("", false, "AV220TFPCTable_PolizaaPolizaEndosoNumero_To", StringUtil.LTrimStr( (decimal)(AV220TFPCTable_PolizaaPolizaEndosoNumero_To), 4, 0));
+					AssignAttri("", false, "AV220TFPCTable_PolizaaPolizaEndosoNumero_To", StringUtil.LTrimStr( AV220TFPCTable_PolizaaPolizaEndosoNumero_To, 4, 0));
 				}
 				else if ( StringUtil.StrCmp(AV8GridStateFilterValue.gxTpr_Name, "TFPCTABLE_POLIZATIPOENDOSONOMBRE") == 0 )
 				{
@@ -86,7 +86,7 @@ namespace GeneXus.Programs
 					AV230TFPCTable_PolizaPlanPagoDocumentadoFolio_Sel = AV8GridStateFilterValue.gxTpr_Value;
 					AssignAttri("", false, "AV230TFPCTable_PolizaPlanPagoDocumentadoFolio_Sel", AV230TFPCTable_PolizaPlanPagoDocumentadoFolio_Sel);
 				}
-				AV300GXV1 = (int)(AV300GXV1+1);
+				AV300GXV1 = AV300GXV1+1;
 			}
 			GXt_char2 = "";
 			new GeneXus.Programs.wwpbaseobjects.wwp_getfilterval(context).execute( String.IsNullOrEmpty(StringUtil.RTrim( AV222TFPCTable_PolizaTipoEndosoNombre_Sel)), AV222TFPCTable_PolizaTipoEndosoNombre_Sel, out  GXt_char2) ;
@@ -103,11 +103,11 @@ namespace GeneXus.Programs
 			// Filter text goes to the dropdown control as one pipe-separated string, one slot per
 			// column in grid order: number, type name, issue date, amount, folio. Zero numbers and
 			// empty dates become empty slots, so a stored 0 and an unset filter look the same.
-			this.Ddo_grid_Filteredtext_set = (AV219TFPCTable_PolizaaPolizaEndosoNumero==0 ? "" : StringUtil.Str( (decimal)(AV219TFPCTable_PolizaaPolizaEndosoNumero), 4, 0))+"|"+GXt_char3+"|"+(DateTime.MinValue==AV223TFPCTable_PolizaPolizaEndosoFechaEmision ? "" : context.localUtil.DToC( AV225DDO_PCTable_PolizaPolizaEndosoFechaEmisionAuxDate, 2, "/"))+"|"+(Convert.ToDecimal(0)==AV227TFPCTable_PolizaPolizaEndosoMonto ? "" : StringUtil.Str( AV227TFPCTable_PolizaPolizaEndosoMonto, 15, 2))+"|"+GXt_char2;
+			this.Ddo_grid_Filteredtext_set = (AV219TFPCTable_PolizaaPolizaEndosoNumero==0 ? "" : StringUtil.Str( AV219TFPCTable_PolizaaPolizaEndosoNumero, 4, 0))+"|"+GXt_char3+"|"+(DateTime.MinValue==AV223TFPCTable_PolizaPolizaEndosoFechaEmision ? "" : context.localUtil.DToC( AV225DDO_PCTable_PolizaPolizaEndosoFechaEmisionAuxDate, 2, "/"))+"|"+(0==AV227TFPCTable_PolizaPolizaEndosoMonto ? "" : StringUtil.Str( AV227TFPCTable_PolizaPolizaEndosoMonto, 15, 2))+"|"+GXt_char2;
 			ucDdo_grid.SendProperty(context, "", false, Ddo_grid_Internalname, "FilteredText_set", Ddo_grid_Filteredtext_set);
 			// Range upper bounds use the same slot layout; the type-name and folio slots are
 			// always empty because those columns have no upper bound.
-			this.Ddo_grid_Filteredtextto_set = (AV220TFPCTable_PolizaaPolizaEndosoNumero_To==0 ? "" : StringUtil.Str( (decimal)(AV220TFPCTable_PolizaaPolizaEndosoNumero_To), 4, 0))+"||"+(DateTime.MinValue==AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To ? "" : context.localUtil.DToC( AV226DDO_PCTable_PolizaPolizaEndosoFechaEmisionAuxDateTo, 2, "/"))+"|"+(Convert.ToDecimal(0)==AV228TFPCTable_PolizaPolizaEndosoMonto_To ? "" : StringUtil.Str( AV228TFPCTable_PolizaPolizaEndosoMonto_To, 15, 2))+"|";
+			this.Ddo_grid_Filteredtextto_set = (AV220TFPCTable_PolizaaPolizaEndosoNumero_To==0 ? "" : StringUtil.Str( AV220TFPCTable_PolizaaPolizaEndosoNumero_To, 4, 0))+"||"+(DateTime.MinValue==AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To ? "" : context.localUtil.DToC( AV226DDO_PCTable_PolizaPolizaEndosoFechaEmisionAuxDateTo, 2, "/"))+"|"+(0==AV228TFPCTable_PolizaPolizaEndosoMonto_To ? "" : StringUtil.Str( AV228TFPCTable_PolizaPolizaEndosoMonto_To, 15, 2))+"|";
 			ucDdo_grid.SendProperty(context, "", false, Ddo_grid_Internalname, "FilteredTextTo_set", Ddo_grid_Filteredtextto_set);
 		}
 
@@ -122,10 +122,10 @@ namespace GeneXus.Programs
 			AV7GridState.gxTpr_Filtervalues.Clear();
 			// A filter is stored as active when either end of its range is non-zero, so a range
 			// with only an upper bound is still kept.
-			new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context).execute( ref  AV7GridState, "TFPCTABLE_POLIZAAPOLIZAENDOSONUMERO", ((AV219TFPCTable_PolizaaPolizaEndosoNumero!=0)||(!(0==AV220TFPCTable_PolizaaPolizaEndosoNumero_To))), 0, StringUtil.Trim( StringUtil.Str( (decimal)(AV219TFPCTable_PolizaaPolizaEndosoNumero), 4, 0)), StringUtil.Trim( StringUtil.Str( (decimal)(AV220TFPCTable_PolizaaPolizaEndosoNumero_To), 4, 0)));
+			new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context).execute( ref  AV7GridState, "TFPCTABLE_POLIZAAPOLIZAENDOSONUMERO", ((AV219TFPCTable_PolizaaPolizaEndosoNumero!=0)||(!(0==AV220TFPCTable_PolizaaPolizaEndosoNumero_To))), 0, StringUtil.Trim( StringUtil.Str( AV219TFPCTable_PolizaaPolizaEndosoNumero, 4, 0)), StringUtil.Trim( StringUtil.Str( AV220TFPCTable_PolizaaPolizaEndosoNumero_To, 4, 0)));
 			new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalueandsel(context).execute( ref  AV7GridState, "TFPCTABLE_POLIZATIPOENDOSONOMBRE", !String.IsNullOrEmpty(StringUtil.RTrim( AV221TFPCTable_PolizaTipoEndosoNombre)), 0, AV221TFPCTable_PolizaTipoEndosoNombre, "", !String.IsNullOrEmpty(StringUtil.RTrim( AV222TFPCTable_PolizaTipoEndosoNombre_Sel)), AV222TFPCTable_PolizaTipoEndosoNombre_Sel, "");
 			new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context).execute( ref  AV7GridState, "TFPCTABLE_POLIZAPOLIZAENDOSOFECHAEMISION", (!(DateTime.MinValue==AV223TFPCTable_PolizaPolizaEndosoFechaEmision)||!(DateTime.MinValue==AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To)), 0, StringUtil.Trim( context.localUtil.TToC( AV223TFPCTable_PolizaPolizaEndosoFechaEmision, 8, 5, 0, 3, "/", ":", " ")), StringUtil.Trim( context.localUtil.TToC( AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To, 8, 8, 0, 3, "/", ":", " ")));
-			new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context).execute( ref  AV7GridState, "TFPCTABLE_POLIZAPOLIZAENDOSOMONTO", (!(Convert.ToDecimal(0)==AV227TFPCTable_PolizaPolizaEndosoMonto)||!(Convert.ToDecimal(0)==AV228TFPCTable_PolizaPolizaEndosoMonto_To)), 0, StringUtil.Trim( StringUtil.Str( AV227TFPCTable_PolizaPolizaEndosoMonto, 15, 2)), StringUtil.Trim( StringUtil.Str( AV228TFPCTable_PolizaPolizaEndosoMonto_To, 15, 2)));
+			new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context).execute( ref  AV7GridState, "TFPCTABLE_POLIZAPOLIZAENDOSOMONTO", (!(0==AV227TFPCTable_PolizaPolizaEndosoMonto)||!(0==AV228TFPCTable_PolizaPolizaEndosoMonto_To)), 0, StringUtil.Trim( StringUtil.Str( AV227TFPCTable_PolizaPolizaEndosoMonto, 15, 2)), StringUtil.Trim( StringUtil.Str( AV228TFPCTable_PolizaPolizaEndosoMonto_To, 15, 2)));
 			new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalueandsel(context).execute( ref  AV7GridState, "TFPCTABLE_POLIZAPLANPAGODOCUMENTADOFOLIO", !String.IsNullOrEmpty(StringUtil.RTrim( AV229TFPCTable_PolizaPlanPagoDocumentadoFolio)), 0, AV229TFPCTable_PolizaPlanPagoDocumentadoFolio, "", !String.IsNullOrEmpty(StringUtil.RTrim( AV230TFPCTable_PolizaPlanPagoDocumentadoFolio_Sel)), AV230TFPCTable_PolizaPlanPagoDocumentadoFolio_Sel, "");
 			// The page parameters are stored with a PARM_ prefix only when non-empty, so the saved
 			// state can be tied to the session and policy it was built for.
@@ -258,7 +258,7 @@ namespace GeneXus.Programs
 				AV12itemSDTPolizasEndoso.gxTpr_Polizanumero = A575PCTable_PolizaaPolizaNumero;
 				// Endorsement numbers are passed as trimmed text of at most four digits, matching
 				// the format compared in S162.
-				AV12itemSDTPolizasEndoso.gxTpr_Polizaendosonumeros = StringUtil.Trim( StringUtil.Str( (decimal)(A576PCTable_PolizaaPolizaEndosoNumero), 4, 0));
+				AV12itemSDTPolizasEndoso.gxTpr_Polizaendosonumeros = StringUtil.Trim( StringUtil.Str( A576PCTable_PolizaaPolizaEndosoNumero, 4, 0));
 				AV17SDTPolizasEndoso.Add(AV12itemSDTPolizasEndoso, 0);
 				pr_sc3.readNext(2);
 			}
@@ -276,18 +276,18 @@ namespace GeneXus.Programs
 			AV302GXV2 = 1;
 			while ( AV302GXV2 <= AV16SDTPolizaNroPropuesta.Count )
 			{
-				AV28itemNroPropuesta = ((SdtSDTPolizaNroPropuesta_SDTPolizaNroPropuestaItem)AV16SDTPolizaNroPropuesta.Item(AV302GXV2));
+				AV28itemNroPropuesta = AV16SDTPolizaNroPropuesta.Item(AV302GXV2);
 				// Both sides are compared as trimmed decimal text: the proposal's policy number
 				// against the row's policy number, and its endorsement number against the row's,
 				// e.g. 0 and "0" both become "0".
-				if ( ( StringUtil.StrCmp(StringUtil.Trim( StringUtil.Str( (decimal)(AV28itemNroPropuesta.gxTpr_Documentosnropolizaqbe), 18, 0)), A575PCTable_PolizaaPolizaNumero) == 0 ) && ( StringUtil.StrCmp(StringUtil.Trim( StringUtil.Str( (decimal)(AV28itemNroPropuesta.gxTpr_Documentosnroendoso), 18, 0)), StringUtil.Trim( StringUtil.Str( (decimal)(A576PCTable_PolizaaPolizaEndosoNumero), 4, 0))) == 0 ) )
+				if ( ( StringUtil.StrCmp(StringUtil.Trim( StringUtil.Str( AV28itemNroPropuesta.gxTpr_Documentosnropolizaqbe, 18, 0)), A575PCTable_PolizaaPolizaNumero) == 0 ) && ( StringUtil.StrCmp(StringUtil.Trim( StringUtil.Str( AV28itemNroPropuesta.gxTpr_Documentosnroendoso, 18, 0)), StringUtil.Trim( StringUtil.Str( A576PCTable_PolizaaPolizaEndosoNumero, 4, 0))) == 0 ) )
 				{
 					// No break follows a match, so if several proposals match the same row the
 					// last one in the list wins; with no match the field stays empty.
 					AV104NroPropuesta = AV28itemNroPropuesta.gxTpr_Documentosnropropuesta;
 					AssignAttri("", false, edtavNropropuesta_Internalname, AV104NroPropuesta);
 				}
-				AV302GXV2 = (int)(AV302GXV2+1);
+				AV302GXV2 = AV302GXV2+1;
 			}
 		}
 
@@ -340,8 +340,8 @@ namespace GeneXus.Programs
 			idxLst = 1;
 			while ( idxLst <= Form.Jscriptsrc.Count )
 			{
-				context.AddJavascriptSource(StringUtil.RTrim( ((string)Form.Jscriptsrc.Item(idxLst))), "?20247915584292", true, true);
-				idxLst = (int)(idxLst+1);
+				context.AddJavascriptSource(StringUtil.RTrim( Form.Jscriptsrc.Item(idxLst)), "?20247915584292", true, true);
+				idxLst = idxLst+1;
 			}
 			if ( ! outputEnabled )
 			{

@@ -104,7 +104,7 @@ namespace GeneXus.Programs {
          // The first-record offset is divided in decimal, cut to a whole number and made 1-based.
          // For example, offset 20 with 10 rows gives 20/10 = 2, plus 1 = page 3. Offset 25 gives
          // 2.5, cut to 2, which is also page 3.
-         return (int)(NumberUtil.Int( (long)(decimal)(GRID_nFirstRecordOnPage/ (decimal)(subGrid_fnc_Recordsperpage( )))+1)) ;
+         return (int)(NumberUtil.Int( (long)(GRID_nFirstRecordOnPage/ (decimal)(subGrid_fnc_Recordsperpage( )))+1)) ;
       }
 
       /// <summary>
@@ -128,7 +128,7 @@ namespace GeneXus.Programs {
          GRID_nFirstRecordOnPage = 0;
          // Stores the offset in a hidden field as a plain integer (up to 15 digits, no decimals),
          // so it goes back with the next post.
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          // The grid is only redrawn here in full-AJAX mode. Otherwise only the hidden field and
          // the hashes are sent.
          if ( isFullAjaxMode( ) )
@@ -167,7 +167,7 @@ namespace GeneXus.Programs {
          if ( ( GRID_nRecordCount >= subGrid_fnc_Recordsperpage( ) ) && ( GRID_nEOF == 0 ) )
          {
             // For example, offset 10 with 10 rows becomes 20.
-            GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( ));
+            GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( );
          }
          else
          {
@@ -177,7 +177,7 @@ namespace GeneXus.Programs {
          {
             GRID_nFirstRecordOnPage = GRID_nCurrentRecord;
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          // Only this pager also puts the new offset on GridContainer as an object property.
          GridContainer.AddObjectProperty("GRID_nFirstRecordOnPage", GRID_nFirstRecordOnPage);
          if ( isFullAjaxMode( ) )
@@ -211,13 +211,13 @@ namespace GeneXus.Programs {
          // offset 15 with 10 rows goes to 5, but offset 5 stays where it is.
          if ( ( GRID_nFirstRecordOnPage >= subGrid_fnc_Recordsperpage( ) ) )
          {
-            GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage-subGrid_fnc_Recordsperpage( ));
+            GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage-subGrid_fnc_Recordsperpage( );
          }
          else
          {
             return 2 ;
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          if ( isFullAjaxMode( ) )
          {
             gxgrGrid_refresh( subGrid_Rows, AV217PCTable_PolizaSesionId, AV218PCTable_PolizaaPolizaNumero, AV219TFPCTable_PolizaaPolizaEndosoNumero, AV220TFPCTable_PolizaaPolizaEndosoNumero_To, AV221TFPCTable_PolizaTipoEndosoNombre, AV222TFPCTable_PolizaTipoEndosoNombre_Sel, AV223TFPCTable_PolizaPolizaEndosoFechaEmision, AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To, AV227TFPCTable_PolizaPolizaEndosoMonto, AV228TFPCTable_PolizaPolizaEndosoMonto_To, AV229TFPCTable_PolizaPlanPagoDocumentadoFolio, AV230TFPCTable_PolizaPlanPagoDocumentadoFolio_Sel, AV299Pgmname, AV36OrderedBy, AV37OrderedDsc, AV16SDTPolizaNroPropuesta, AV285Polizas_dv_endososds_1_pctable_polizasesionid, AV286Polizas_dv_endososds_2_pctable_polizaapolizanumero) ;
@@ -249,22 +249,22 @@ namespace GeneXus.Programs {
          {
             // When the total divides evenly, the last page is a full page. For example, 30 rows at
             // 10 per page gives offset 20.
-            if ( (int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( ))) == 0 )
+            if ( GRID_nRecordCount % subGrid_fnc_Recordsperpage( ) == 0 )
             {
-               GRID_nFirstRecordOnPage = (long)(GRID_nRecordCount-subGrid_fnc_Recordsperpage( ));
+               GRID_nFirstRecordOnPage = GRID_nRecordCount-subGrid_fnc_Recordsperpage( );
             }
             else
             {
                // Otherwise the last page holds the remainder. For example, 25 rows at 10 per page
                // gives 25 % 10 = 5, so the offset is 25 - 5 = 20.
-               GRID_nFirstRecordOnPage = (long)(GRID_nRecordCount-((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )))));
+               GRID_nFirstRecordOnPage = GRID_nRecordCount-GRID_nRecordCount % subGrid_fnc_Recordsperpage( );
             }
          }
          else
          {
             GRID_nFirstRecordOnPage = 0;
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          if ( isFullAjaxMode( ) )
          {
             gxgrGrid_refresh( subGrid_Rows, AV217PCTable_PolizaSesionId, AV218PCTable_PolizaaPolizaNumero, AV219TFPCTable_PolizaaPolizaEndosoNumero, AV220TFPCTable_PolizaaPolizaEndosoNumero_To, AV221TFPCTable_PolizaTipoEndosoNombre, AV222TFPCTable_PolizaTipoEndosoNombre_Sel, AV223TFPCTable_PolizaPolizaEndosoFechaEmision, AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To, AV227TFPCTable_PolizaPolizaEndosoMonto, AV228TFPCTable_PolizaPolizaEndosoMonto_To, AV229TFPCTable_PolizaPlanPagoDocumentadoFolio, AV230TFPCTable_PolizaPlanPagoDocumentadoFolio_Sel, AV299Pgmname, AV36OrderedBy, AV37OrderedDsc, AV16SDTPolizaNroPropuesta, AV285Polizas_dv_endososds_1_pctable_polizasesionid, AV286Polizas_dv_endososds_2_pctable_polizaapolizanumero) ;
@@ -293,13 +293,13 @@ namespace GeneXus.Programs {
          AV296Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel = AV230TFPCTable_PolizaPlanPagoDocumentadoFolio_Sel;
          if ( nPageNo > 0 )
          {
-            GRID_nFirstRecordOnPage = (long)(subGrid_fnc_Recordsperpage( )*(nPageNo-1));
+            GRID_nFirstRecordOnPage = subGrid_fnc_Recordsperpage( )*(nPageNo-1);
          }
          else
          {
             GRID_nFirstRecordOnPage = 0;
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          if ( isFullAjaxMode( ) )
          {
             gxgrGrid_refresh( subGrid_Rows, AV217PCTable_PolizaSesionId, AV218PCTable_PolizaaPolizaNumero, AV219TFPCTable_PolizaaPolizaEndosoNumero, AV220TFPCTable_PolizaaPolizaEndosoNumero_To, AV221TFPCTable_PolizaTipoEndosoNombre, AV222TFPCTable_PolizaTipoEndosoNombre_Sel, AV223TFPCTable_PolizaPolizaEndosoFechaEmision, AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To, AV227TFPCTable_PolizaPolizaEndosoMonto, AV228TFPCTable_PolizaPolizaEndosoMonto_To, AV229TFPCTable_PolizaPlanPagoDocumentadoFolio, AV230TFPCTable_PolizaPlanPagoDocumentadoFolio_Sel, AV299Pgmname, AV36OrderedBy, AV37OrderedDsc, AV16SDTPolizaNroPropuesta, AV285Polizas_dv_endososds_1_pctable_polizasesionid, AV286Polizas_dv_endososds_2_pctable_polizaapolizanumero) ;
@@ -321,7 +321,7 @@ namespace GeneXus.Programs {
          edtavNropropuesta_Enabled = 0;
          // Sends Enabled = 0 to the client, so the Nropropuesta field is shown but cannot be
          // edited.
-         AssignProp("", false, edtavNropropuesta_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavNropropuesta_Enabled), 5, 0), !bGXsfl_18_Refreshing);
+         AssignProp("", false, edtavNropropuesta_Internalname, "Enabled", StringUtil.LTrimStr( edtavNropropuesta_Enabled, 5, 0), !bGXsfl_18_Refreshing);
       }
 
          public polizas_dv_endosos( )
@@ -439,7 +439,7 @@ namespace GeneXus.Programs {
                else if ( ( StringUtil.StrCmp(sEvt, "VVISUALIZARENDOSOS.CLICK") == 0 ) || ( StringUtil.StrCmp(sEvt, "VVISUALIZARPLANPAGO.CLICK") == 0 ) )
                {
                   nGXsfl_18_idx = (int)(NumberUtil.Val( sEvtType, "."));
-                  sGXsfl_18_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_18_idx), 4, 0), 4, "0");
+                  sGXsfl_18_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_18_idx, 4, 0), 4, "0");
                   SubsflControlProps_182( ) ;
                   A575PCTable_PolizaaPolizaNumero = cgiGet( edtPCTable_PolizaaPolizaNumero_Internalname);
                   n575PCTable_PolizaaPolizaNumero = false;
@@ -479,10 +479,10 @@ namespace GeneXus.Programs {
       protected void SendCloseFormHiddens( )
       {
          GxWebStd.gx_hidden_field( context, "vDDO_TITLESETTINGSICONS", AV93DDO_TitleSettingsIcons);
-         GxWebStd.gx_hidden_field( context, "nRC_GXsfl_18", StringUtil.LTrim( StringUtil.NToC( (decimal)(nRC_GXsfl_18), 8, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "GRID_nEOF", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nEOF), 1, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "nRC_GXsfl_18", StringUtil.LTrim( StringUtil.NToC( nRC_GXsfl_18, 8, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nEOF", StringUtil.LTrim( StringUtil.NToC( GRID_nEOF, 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( subGrid_Rows, 6, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "POPUP_Width", StringUtil.RTrim( Popup_Width));
          GxWebStd.gx_hidden_field( context, "POPUP_Height", StringUtil.RTrim( Popup_Height));
          GxWebStd.gx_hidden_field( context, "POPUP_Target", StringUtil.RTrim( Popup_Target));
@@ -549,7 +549,7 @@ namespace GeneXus.Programs {
             context.WriteHtmlTextNl( "</table>") ;
             GxWebStd.gx_button_ctrl( context, "GRID_FIRSTPAGE", "|<");
             GxWebStd.gx_button_ctrl( context, "GRID_PREVPAGE", "<");
-            GxWebStd.gx_label_ctrl( context, "GRID_CURRENTPAGE", StringUtil.LTrimStr( (decimal)(subGrid_fnc_Currentpage( )), 10, 0), "PaginationBarCurrentPage");
+            GxWebStd.gx_label_ctrl( context, "GRID_CURRENTPAGE", StringUtil.LTrimStr( subGrid_fnc_Currentpage( ), 10, 0), "PaginationBarCurrentPage");
             GxWebStd.gx_button_ctrl( context, "GRID_NEXTPAGE", ">");
             GxWebStd.gx_button_ctrl( context, "GRID_LASTPAGE", ">|");
             GxWebStd.gx_div_end( context);
@@ -678,7 +678,7 @@ namespace GeneXus.Programs {
          }
          GRID_nEOF = (short)(((pr_sc3.getStatus(0) == 101) ? 1 : 0));
          pr_sc3.close(0);
-         nRC_GXsfl_18 = (int)(nGXsfl_18_idx-1);
+         nRC_GXsfl_18 = nGXsfl_18_idx-1;
          bGXsfl_18_Refreshing = false;
       }
 
@@ -687,24 +687,24 @@ namespace GeneXus.Programs {
          SubsflControlProps_182( ) ;
          GridRow = GXWebRow.GetNew(context,GridContainer);
          /* Active Bitmap Variable */
-         GridRow.AddColumnProperties("bitmap", edtavVisualizarendosos_Visible, isFullAjaxMode( ), new Object[] {(string)edtavVisualizarendosos_Internalname,(string)AV297Visualizarendosos_GXI,(string)"VVISUALIZARENDOSOS.CLICK",(string)edtavVisualizarendosos_Tooltiptext});
+         GridRow.AddColumnProperties("bitmap", edtavVisualizarendosos_Visible, isFullAjaxMode( ), new Object[] {edtavVisualizarendosos_Internalname,AV297Visualizarendosos_GXI,"VVISUALIZARENDOSOS.CLICK",edtavVisualizarendosos_Tooltiptext});
          /* Active Bitmap Variable */
-         GridRow.AddColumnProperties("bitmap", edtavVisualizarplanpago_Visible, isFullAjaxMode( ), new Object[] {(string)edtavVisualizarplanpago_Internalname,(string)AV298Visualizarplanpago_GXI,(string)"VVISUALIZARPLANPAGO.CLICK",(string)edtavVisualizarplanpago_Tooltiptext});
+         GridRow.AddColumnProperties("bitmap", edtavVisualizarplanpago_Visible, isFullAjaxMode( ), new Object[] {edtavVisualizarplanpago_Internalname,AV298Visualizarplanpago_GXI,"VVISUALIZARPLANPAGO.CLICK",edtavVisualizarplanpago_Tooltiptext});
          /* Single line edit */
-         GridRow.AddColumnProperties("edit", 0, isFullAjaxMode( ), new Object[] {(string)edtPCTable_PolizaSesionId_Internalname,(string)A573PCTable_PolizaSesionId});
-         GridRow.AddColumnProperties("edit", 0, isFullAjaxMode( ), new Object[] {(string)edtPCTable_PolizaSecuencia_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A574PCTable_PolizaSecuencia), 8, 0, ".", ""))});
-         GridRow.AddColumnProperties("edit", 0, isFullAjaxMode( ), new Object[] {(string)edtPCTable_PolizaaPolizaNumero_Internalname,(string)A575PCTable_PolizaaPolizaNumero});
-         GridRow.AddColumnProperties("edit", 1, isFullAjaxMode( ), new Object[] {(string)edtPCTable_PolizaaPolizaEndosoNumero_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A576PCTable_PolizaaPolizaEndosoNumero), 4, 0, ".", ""))});
-         GridRow.AddColumnProperties("edit", 0, isFullAjaxMode( ), new Object[] {(string)edtPCTable_PolizaTipoEndosoCodigo_Internalname,(string)A577PCTable_PolizaTipoEndosoCodigo});
-         GridRow.AddColumnProperties("edit", 1, isFullAjaxMode( ), new Object[] {(string)edtPCTable_PolizaTipoEndosoNombre_Internalname,(string)A578PCTable_PolizaTipoEndosoNombre});
-         GridRow.AddColumnProperties("edit", 1, isFullAjaxMode( ), new Object[] {(string)edtPCTable_PolizaPolizaEndosoFechaEmision_Internalname,context.localUtil.TToC( A579PCTable_PolizaPolizaEndosoFechaEmision, 8, 5, 0, 3, "/", ":", " ")});
-         GridRow.AddColumnProperties("edit", 1, isFullAjaxMode( ), new Object[] {(string)edtPCTable_PolizaPolizaEndosoMonto_Internalname,StringUtil.LTrim( StringUtil.NToC( A580PCTable_PolizaPolizaEndosoMonto, 18, 2, ".", ""))});
-         GridRow.AddColumnProperties("edit", edtavNropropuesta_Visible, isFullAjaxMode( ), new Object[] {(string)edtavNropropuesta_Internalname,(string)AV104NroPropuesta});
-         GridRow.AddColumnProperties("edit", 0, isFullAjaxMode( ), new Object[] {(string)edtPCTable_PolizaPlanPagoId_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A584PCTable_PolizaPlanPagoId), 10, 0, ".", ""))});
-         GridRow.AddColumnProperties("edit", 1, isFullAjaxMode( ), new Object[] {(string)edtPCTable_PolizaPlanPagoDocumentadoFolio_Internalname,(string)A597PCTable_PolizaPlanPagoDocumentadoFolio});
+         GridRow.AddColumnProperties("edit", 0, isFullAjaxMode( ), new Object[] {edtPCTable_PolizaSesionId_Internalname,A573PCTable_PolizaSesionId});
+         GridRow.AddColumnProperties("edit", 0, isFullAjaxMode( ), new Object[] {edtPCTable_PolizaSecuencia_Internalname,StringUtil.LTrim( StringUtil.NToC( A574PCTable_PolizaSecuencia, 8, 0, ".", ""))});
+         GridRow.AddColumnProperties("edit", 0, isFullAjaxMode( ), new Object[] {edtPCTable_PolizaaPolizaNumero_Internalname,A575PCTable_PolizaaPolizaNumero});
+         GridRow.AddColumnProperties("edit", 1, isFullAjaxMode( ), new Object[] {edtPCTable_PolizaaPolizaEndosoNumero_Internalname,StringUtil.LTrim( StringUtil.NToC( A576PCTable_PolizaaPolizaEndosoNumero, 4, 0, ".", ""))});
+         GridRow.AddColumnProperties("edit", 0, isFullAjaxMode( ), new Object[] {edtPCTable_PolizaTipoEndosoCodigo_Internalname,A577PCTable_PolizaTipoEndosoCodigo});
+         GridRow.AddColumnProperties("edit", 1, isFullAjaxMode( ), new Object[] {edtPCTable_PolizaTipoEndosoNombre_Internalname,A578PCTable_PolizaTipoEndosoNombre});
+         GridRow.AddColumnProperties("edit", 1, isFullAjaxMode( ), new Object[] {edtPCTable_PolizaPolizaEndosoFechaEmision_Internalname,context.localUtil.TToC( A579PCTable_PolizaPolizaEndosoFechaEmision, 8, 5, 0, 3, "/", ":", " ")});
+         GridRow.AddColumnProperties("edit", 1, isFullAjaxMode( ), new Object[] {edtPCTable_PolizaPolizaEndosoMonto_Internalname,StringUtil.LTrim( StringUtil.NToC( A580PCTable_PolizaPolizaEndosoMonto, 18, 2, ".", ""))});
+         GridRow.AddColumnProperties("edit", edtavNropropuesta_Visible, isFullAjaxMode( ), new Object[] {edtavNropropuesta_Internalname,AV104NroPropuesta});
+         GridRow.AddColumnProperties("edit", 0, isFullAjaxMode( ), new Object[] {edtPCTable_PolizaPlanPagoId_Internalname,StringUtil.LTrim( StringUtil.NToC( A584PCTable_PolizaPlanPagoId, 10, 0, ".", ""))});
+         GridRow.AddColumnProperties("edit", 1, isFullAjaxMode( ), new Object[] {edtPCTable_PolizaPlanPagoDocumentadoFolio_Internalname,A597PCTable_PolizaPlanPagoDocumentadoFolio});
          GridContainer.AddRow(GridRow);
-         nGXsfl_18_idx = (int)(nGXsfl_18_idx+1);
-         sGXsfl_18_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_18_idx), 4, 0), 4, "0");
+         nGXsfl_18_idx = nGXsfl_18_idx+1;
+         sGXsfl_18_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_18_idx, 4, 0), 4, "0");
          SubsflControlProps_182( ) ;
       }
 
@@ -721,8 +721,8 @@ namespace GeneXus.Programs {
          AV218PCTable_PolizaaPolizaNumero = "";
          AV221TFPCTable_PolizaTipoEndosoNombre = "";
          AV222TFPCTable_PolizaTipoEndosoNombre_Sel = "";
-         AV223TFPCTable_PolizaPolizaEndosoFechaEmision = (DateTime)(DateTime.MinValue);
-         AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To = (DateTime)(DateTime.MinValue);
+         AV223TFPCTable_PolizaPolizaEndosoFechaEmision = DateTime.MinValue;
+         AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To = DateTime.MinValue;
          AV225DDO_PCTable_PolizaPolizaEndosoFechaEmisionAuxDate = DateTime.MinValue;
          AV226DDO_PCTable_PolizaPolizaEndosoFechaEmisionAuxDateTo = DateTime.MinValue;
          AV229TFPCTable_PolizaPlanPagoDocumentadoFolio = "";
@@ -731,8 +731,8 @@ namespace GeneXus.Programs {
          AV286Polizas_dv_endososds_2_pctable_polizaapolizanumero = "";
          AV289Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre = "";
          AV290Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel = "";
-         AV291Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision = (DateTime)(DateTime.MinValue);
-         AV292Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to = (DateTime)(DateTime.MinValue);
+         AV291Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision = DateTime.MinValue;
+         AV292Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to = DateTime.MinValue;
          AV295Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio = "";
          AV296Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel = "";
          lV289Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre = "";
@@ -772,7 +772,7 @@ namespace GeneXus.Programs {
          A575PCTable_PolizaaPolizaNumero = "";
          A577PCTable_PolizaTipoEndosoCodigo = "";
          A578PCTable_PolizaTipoEndosoNombre = "";
-         A579PCTable_PolizaPolizaEndosoFechaEmision = (DateTime)(DateTime.MinValue);
+         A579PCTable_PolizaPolizaEndosoFechaEmision = DateTime.MinValue;
          A597PCTable_PolizaPlanPagoDocumentadoFolio = "";
          GridContainer = new GXWebGrid( );
          BackMsgLst = new msglist();
@@ -1092,7 +1092,7 @@ namespace GeneXus.Programs {
          {
             GXv_int4[9] = 1;
          }
-         if ( ! (Convert.ToDecimal(0)==AV293Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto) )
+         if ( ! (0==AV293Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto) )
          {
             AddWhere(sWhereString, "(PCTable_PolizaPolizaEndosoMonto >= ?)");
          }
@@ -1100,7 +1100,7 @@ namespace GeneXus.Programs {
          {
             GXv_int4[10] = 1;
          }
-         if ( ! (Convert.ToDecimal(0)==AV294Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to) )
+         if ( ! (0==AV294Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to) )
          {
             AddWhere(sWhereString, "(PCTable_PolizaPolizaEndosoMonto <= ?)");
          }

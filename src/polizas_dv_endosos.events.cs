@@ -30,7 +30,7 @@ namespace GeneXus.Programs
 				GRID_nEOF = (short)(context.localUtil.CToN( cgiGet( "GRID_nEOF"), ",", "."));
 				subGrid_Rows = (int)(context.localUtil.CToN( cgiGet( "GRID_Rows"), ",", "."));
 				// The row count is written back so the next response keeps carrying it.
-				GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
+				GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( subGrid_Rows, 6, 0, ".", "")));
 				Popup_Width = cgiGet( "POPUP_Width");
 				Popup_Height = cgiGet( "POPUP_Height");
 				Popup_Target = cgiGet( "POPUP_Target");
@@ -111,7 +111,7 @@ namespace GeneXus.Programs
 			// The grid shows 50 rows per page; this is set after S112 and before the sort
 			// defaults.
 			subGrid_Rows = 50;
-			GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( subGrid_Rows, 6, 0, ".", "")));
 			Ddo_grid_Gridinternalname = subGrid_Internalname;
 			ucDdo_grid.SendProperty(context, "", false, Ddo_grid_Internalname, "GridInternalName", Ddo_grid_Gridinternalname);
 			Form.Caption = " Polizas Dv Endosos";
@@ -125,7 +125,7 @@ namespace GeneXus.Programs
 			if ( AV36OrderedBy < 1 )
 			{
 				AV36OrderedBy = 1;
-				AssignAttri("", false, "AV36OrderedBy", StringUtil.LTrimStr( (decimal)(AV36OrderedBy), 4, 0));
+				AssignAttri("", false, "AV36OrderedBy", StringUtil.LTrimStr( AV36OrderedBy, 4, 0));
 				S142 ();
 				if (returnInSub) return;
 			}
@@ -174,7 +174,7 @@ namespace GeneXus.Programs
 				// The selected sort value is a numeric column code; a non-numeric value parses as
 				// 0, and OrderedDsc is true only for the descending key.
 				AV36OrderedBy = (short)(NumberUtil.Val( Ddo_grid_Selectedvalue_get, "."));
-				AssignAttri("", false, "AV36OrderedBy", StringUtil.LTrimStr( (decimal)(AV36OrderedBy), 4, 0));
+				AssignAttri("", false, "AV36OrderedBy", StringUtil.LTrimStr( AV36OrderedBy, 4, 0));
 				AV37OrderedDsc = (StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#OrderDSC#>") == 0);
 				AssignAttri("", false, "AV37OrderedDsc", AV37OrderedDsc);
 				// The sort indicator is updated before going back to page one so the header and
@@ -192,9 +192,9 @@ namespace GeneXus.Programs
 					// Number and amount filters are read as a from/to pair; an empty box parses as
 					// 0.
 					AV219TFPCTable_PolizaaPolizaEndosoNumero = (short)(NumberUtil.Val( Ddo_grid_Filteredtext_get, "."));
-					AssignAttri("", false, "AV219TFPCTable_PolizaaPolizaEndosoNumero", StringUtil.LTrimStr( (decimal)(AV219TFPCTable_PolizaaPolizaEndosoNumero), 4, 0));
+					AssignAttri("", false, "AV219TFPCTable_PolizaaPolizaEndosoNumero", StringUtil.LTrimStr( AV219TFPCTable_PolizaaPolizaEndosoNumero, 4, 0));
 					AV220TFPCTable_PolizaaPolizaEndosoNumero_To = (short)(NumberUtil.Val( Ddo_grid_Filteredtextto_get, "."));
-					AssignAttri("", false, "AV220TFPCTable_PolizaaPolizaEndosoNumero_To", StringUtil.LTrimStr( (decimal)(AV220TFPCTable_PolizaaPolizaEndosoNumero_To), 4, 0));
+					AssignAttri("", false, "AV220TFPCTable_PolizaaPolizaEndosoNumero_To", StringUtil.LTrimStr( AV220TFPCTable_PolizaaPolizaEndosoNumero_To, 4, 0));
 				}
 				else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "PCTable_PolizaTipoEndosoNombre") == 0 )
 				{
@@ -217,7 +217,7 @@ namespace GeneXus.Programs
 						// endorsements issued at any time on the last day still match; an empty
 						// bound stays DateTime.MinValue and is left open. Example: a "to" of
 						// 15/03/24 becomes 15/03/24 23:59:59.
-						AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To = context.localUtil.YMDHMSToT( (short)(DateTimeUtil.Year(AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To)), (short)(DateTimeUtil.Month(AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To)), (short)(DateTimeUtil.Day(AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To)), 23, 59, 59);
+						AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To = context.localUtil.YMDHMSToT( DateTimeUtil.Year(AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To), DateTimeUtil.Month(AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To), DateTimeUtil.Day(AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To), 23, 59, 59);
 						AssignAttri("", false, "AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To", context.localUtil.TToC( AV224TFPCTable_PolizaPolizaEndosoFechaEmision_To, 8, 5, 0, 3, "/", ":", " "));
 					}
 				}
@@ -273,7 +273,7 @@ namespace GeneXus.Programs
 			}
 			sendrow_182( ) ;
 			// The row counter is raised after each sent row because paging depends on it.
-			GRID_nCurrentRecord = (long)(GRID_nCurrentRecord+1);
+			GRID_nCurrentRecord = GRID_nCurrentRecord+1;
 			// In full-Ajax mode each row is pushed to the client at once, except during a grid
 			// refresh.
 			if ( isFullAjaxMode( ) && ! bGXsfl_18_Refreshing )
@@ -287,7 +287,7 @@ namespace GeneXus.Programs
 		{
 			// The sort state is sent as "code:direction"; for example, column 3 descending becomes
 			// "3:DSC".
-			Ddo_grid_Sortedstatus = StringUtil.Trim( StringUtil.Str( (decimal)(AV36OrderedBy), 4, 0)) + ":" + (AV37OrderedDsc ? "DSC" : "ASC");
+			Ddo_grid_Sortedstatus = StringUtil.Trim( StringUtil.Str( AV36OrderedBy, 4, 0)) + ":" + (AV37OrderedDsc ? "DSC" : "ASC");
 			ucDdo_grid.SendProperty(context, "", false, Ddo_grid_Internalname, "SortedStatus", Ddo_grid_Sortedstatus);
 		}
 

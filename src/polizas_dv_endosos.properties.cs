@@ -57,8 +57,8 @@ namespace GeneXus.Programs
 			edtPCTable_PolizaPlanPagoDocumentadoFolio_Jsonclick = "";
 			edtPCTable_PolizaPlanPagoId_Jsonclick = "";
 			edtavNropropuesta_Jsonclick = "";
-			// -1 is passed as the visible flag, as for the other action columns and popup
-			// scrollbars; Convert.ToBoolean turns any nonzero value into true.
+			// -1 is passed as the visible flag, as for the other action columns; any nonzero
+			// value shows the column.
 			edtavNropropuesta_Visible = -1;
 			edtPCTable_PolizaPolizaEndosoMonto_Jsonclick = "";
 			edtPCTable_PolizaPolizaEndosoFechaEmision_Jsonclick = "";
@@ -103,17 +103,17 @@ namespace GeneXus.Programs
 			// sorting.
 			Ddo_grid_Columnids = "5:PCTable_PolizaaPolizaEndosoNumero|7:PCTable_PolizaTipoEndosoNombre|8:PCTable_PolizaPolizaEndosoFechaEmision|9:PCTable_PolizaPolizaEndosoMonto|12:PCTable_PolizaPlanPagoDocumentadoFolio";
 			Ddo_grid_Gridinternalname = "";
-			Popup_Toolbar = Convert.ToBoolean( 0);
-			Popup_Titlebar = Convert.ToBoolean( 0);
-			Popup_Scrollbars = Convert.ToBoolean( -1);
-			Popup_Menubar = Convert.ToBoolean( 0);
+			Popup_Toolbar = false;
+			Popup_Titlebar = false;
+			Popup_Scrollbars = true;
+			Popup_Menubar = false;
 			Popup_Target = "";
 			Popup_Height = "600";
 			Popup_Width = "800";
 			Form.Headerrawhtml = "";
 			Form.Background = "";
-			Form.Textcolor = (int)(0);
-			Form.Backcolor = (int)(0xFFFFFF);
+			Form.Textcolor = 0;
+			Form.Backcolor = 0xFFFFFF;
 			Form.Caption = "";
 			// The grid pages 50 rows at a time.
 			subGrid_Rows = 50;

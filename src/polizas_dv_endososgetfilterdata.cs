@@ -39,7 +39,7 @@ namespace GeneXus.Programs {
          AV23GXV1 = 1;
          while ( AV23GXV1 <= AV17GridState.gxTpr_Filtervalues.Count )
          {
-            AV18GridStateFilterValue = ((GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue)AV17GridState.gxTpr_Filtervalues.Item(AV23GXV1));
+            AV18GridStateFilterValue = AV17GridState.gxTpr_Filtervalues.Item(AV23GXV1);
             if ( StringUtil.StrCmp(AV18GridStateFilterValue.gxTpr_Name, "PARM_&PCTABLE_POLIZASESIONID") == 0 )
             {
                AV19PCTable_PolizaSesionId = AV18GridStateFilterValue.gxTpr_Value;
@@ -48,7 +48,7 @@ namespace GeneXus.Programs {
             {
                AV20PCTable_PolizaaPolizaNumero = AV18GridStateFilterValue.gxTpr_Value;
             }
-            AV23GXV1 = (int)(AV23GXV1+1);
+            AV23GXV1 = AV23GXV1+1;
          }
          lV21SearchTxt = StringUtil.Concat( StringUtil.RTrim( AV9SearchTxt), "%", "");
          if ( StringUtil.StrCmp(StringUtil.Upper( AV8DDOName), "DDO_PCTABLE_POLIZATIPOENDOSONOMBRE") == 0 )

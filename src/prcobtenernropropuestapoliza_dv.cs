@@ -28,7 +28,7 @@ namespace GeneXus.Programs {
          AV14GXV1 = 1;
          while ( AV14GXV1 <= AV8SDTPolizasEndoso.Count )
          {
-            AV10itemSDTPolizasEndoso = ((SdtSDTPolizasEndoso_SDTPolizasEndosoItem)AV8SDTPolizasEndoso.Item(AV14GXV1));
+            AV10itemSDTPolizasEndoso = AV8SDTPolizasEndoso.Item(AV14GXV1);
             AV11NroPolizaQBE = NumberUtil.Val( AV10itemSDTPolizasEndoso.gxTpr_Polizanumero, ".");
             AV12NroEndoso = (short)(NumberUtil.Val( AV10itemSDTPolizasEndoso.gxTpr_Polizaendosonumeros, "."));
             /* Using cursor P00032 */
@@ -46,7 +46,7 @@ namespace GeneXus.Programs {
                pr_sc3.readNext(0);
             }
             pr_sc3.close(0);
-            AV14GXV1 = (int)(AV14GXV1+1);
+            AV14GXV1 = AV14GXV1+1;
          }
          this.cleanup();
       }

@@ -44,16 +44,16 @@ namespace GeneXus.Programs {
             if ( AV13Line == 0 )
             {
                AV12Page = AV10Document.AddPage(595, 842);
-               AV12Page.AddText( "Documentacion plan de pago "+StringUtil.Trim( StringUtil.Str( (decimal)(AV8PlanPagoId), 18, 0)), 14, new PdfPoint(40, 800), AV11Font);
+               AV12Page.AddText( "Documentacion plan de pago "+StringUtil.Trim( StringUtil.Str( AV8PlanPagoId, 18, 0)), 14, new PdfPoint(40, 800), AV11Font);
                AV13Line = 1;
             }
-            AV12Page.AddText( "Folio: "+A597PCTable_PolizaPlanPagoDocumentadoFolio+"   Poliza: "+A575PCTable_PolizaaPolizaNumero+"   Endoso: "+StringUtil.Trim( StringUtil.Str( (decimal)(A576PCTable_PolizaaPolizaEndosoNumero), 4, 0))+"   Emision: "+context.localUtil.TToC( A579PCTable_PolizaPolizaEndosoFechaEmision, 8, 5, 0, 3, "/", ":", " ")+"   Monto: "+StringUtil.Trim( StringUtil.Str( A580PCTable_PolizaPolizaEndosoMonto, 15, 2)), 10, new PdfPoint(40, 790-AV13Line*16), AV11Font);
+            AV12Page.AddText( "Folio: "+A597PCTable_PolizaPlanPagoDocumentadoFolio+"   Poliza: "+A575PCTable_PolizaaPolizaNumero+"   Endoso: "+StringUtil.Trim( StringUtil.Str( A576PCTable_PolizaaPolizaEndosoNumero, 4, 0))+"   Emision: "+context.localUtil.TToC( A579PCTable_PolizaPolizaEndosoFechaEmision, 8, 5, 0, 3, "/", ":", " ")+"   Monto: "+StringUtil.Trim( StringUtil.Str( A580PCTable_PolizaPolizaEndosoMonto, 15, 2)), 10, new PdfPoint(40, 790-AV13Line*16), AV11Font);
             AV13Line = (short)(AV13Line+1);
             if ( AV13Line > 46 )
             {
                AV13Line = 0;
             }
-            AV14Rows = (int)(AV14Rows+1);
+            AV14Rows = AV14Rows+1;
             pr_sc3.readNext(0);
          }
          pr_sc3.close(0);
@@ -73,7 +73,7 @@ namespace GeneXus.Programs {
          P00042_A580PCTable_PolizaPolizaEndosoMonto = new decimal[1] ;
          A597PCTable_PolizaPlanPagoDocumentadoFolio = "";
          A575PCTable_PolizaaPolizaNumero = "";
-         A579PCTable_PolizaPolizaEndosoFechaEmision = (DateTime)(DateTime.MinValue);
+         A579PCTable_PolizaPolizaEndosoFechaEmision = DateTime.MinValue;
          pr_sc3 = new DataStoreProvider(context, new GeneXus.Programs.prcrptdocumentacion__sc3(),
             new Object[][] {
                 new Object[] {

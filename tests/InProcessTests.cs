@@ -25,7 +25,7 @@ public class InProcessTests
    {
       PageTests.Seed("J10", "7010", 1);
       var http = Request("J10,7010", new StringWriter());
-      ((IHttpHandler)new polizas_dv_endosos()).ProcessRequest(http);
+      new polizas_dv_endosos().ProcessRequest(http);
       var trn = XElement.Parse((string)http.Session["TrnContext"]);
       XNamespace ns = "PortalCorredores";
       Assert.Equal("Polizas_dv_Endosos", (string)trn.Element(ns + "CallerObject"));
