@@ -179,15 +179,11 @@ namespace GeneXus.Programs
 			// any other number asks for that endorsement's link.
 			if ( A576PCTable_PolizaaPolizaEndosoNumero == 0 )
 			{
-				GXt_char3 = AV23url_poliza;
-				new prcobtenerlinkpoliza(context ).execute(  A575PCTable_PolizaaPolizaNumero, AV14RutCorredor, out  GXt_char3) ;
-				AV23url_poliza = GXt_char3;
+				new prcobtenerlinkpoliza(context ).execute(  A575PCTable_PolizaaPolizaNumero, AV14RutCorredor, out  AV23url_poliza) ;
 			}
 			else
 			{
-				GXt_char3 = AV23url_poliza;
-				new prcobtenerlinkpolizaendoso(context ).execute(  A575PCTable_PolizaaPolizaNumero, A576PCTable_PolizaaPolizaEndosoNumero, AV14RutCorredor, out  GXt_char3) ;
-				AV23url_poliza = GXt_char3;
+				new prcobtenerlinkpolizaendoso(context ).execute(  A575PCTable_PolizaaPolizaNumero, A576PCTable_PolizaaPolizaEndosoNumero, AV14RutCorredor, out  AV23url_poliza) ;
 			}
 			// An empty link means neither procedure found the document; the user gets a message
 			// instead of an empty popup.
@@ -213,16 +209,12 @@ namespace GeneXus.Programs
 		{
 			/* E16492 Routine */
 			AV6base64 = "";
-			GXt_char3 = AV6base64;
-			new prcrptdocumentacion(context ).execute(  A584PCTable_PolizaPlanPagoId, out  GXt_char3) ;
-			AV6base64 = GXt_char3;
+			new prcrptdocumentacion(context ).execute(  A584PCTable_PolizaPlanPagoId, out  AV6base64) ;
 			// Both the base64 content and the file built from it must be non-empty before a window
 			// opens; either failure gives the same message.
 			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV6base64)) )
 			{
-				GXt_char3 = AV22url_doc;
-				new prcobtenerarchivodebase64(context ).execute(  AV6base64, out  GXt_char3) ;
-				AV22url_doc = GXt_char3;
+				new prcobtenerarchivodebase64(context ).execute(  AV6base64, out  AV22url_doc) ;
 				if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV22url_doc)) )
 				{
 					AV34Window.Url = formatLink(AV22url_doc) ;

@@ -740,7 +740,6 @@ namespace GeneXus.Programs {
          AV16SDTPolizaNroPropuesta = new GXBaseCollection<SdtSDTPolizaNroPropuesta_SDTPolizaNroPropuestaItem>( context, "SDTPolizaNroPropuestaItem", "PortalCorredores");
          AV17SDTPolizasEndoso = new GXBaseCollection<SdtSDTPolizasEndoso_SDTPolizasEndosoItem>( context, "SDTPolizasEndosoItem", "PortalCorredores");
          AV93DDO_TitleSettingsIcons = new GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsTitleSettingsIcons(context);
-         GXt_SdtDVB_SDTDropDownOptionsTitleSettingsIcons1 = new GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsTitleSettingsIcons(context);
          AV7GridState = new GeneXus.Programs.wwpbaseobjects.SdtWWPGridState(context);
          AV8GridStateFilterValue = new GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue(context);
          AV20TrnContext = new GeneXus.Programs.wwpbaseobjects.SdtWWPTransactionContext(context);
@@ -1008,7 +1007,6 @@ namespace GeneXus.Programs {
       private SdtSDTPolizasEndoso_SDTPolizasEndosoItem AV12itemSDTPolizasEndoso ;
       private SdtSDTPolizaNroPropuesta_SDTPolizaNroPropuestaItem AV28itemNroPropuesta ;
       private GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsTitleSettingsIcons AV93DDO_TitleSettingsIcons ;
-      private GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsTitleSettingsIcons GXt_SdtDVB_SDTDropDownOptionsTitleSettingsIcons1 ;
       private GeneXus.Programs.wwpbaseobjects.SdtWWPGridState AV7GridState ;
       private GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue AV8GridStateFilterValue ;
       private GeneXus.Programs.wwpbaseobjects.SdtWWPTransactionContext AV20TrnContext ;

@@ -129,11 +129,7 @@ namespace GeneXus.Programs
 				S142 ();
 				if (returnInSub) return;
 			}
-			// The icon settings are fetched through a temporary because the procedure returns them
-			// as an out parameter.
-			GXt_SdtDVB_SDTDropDownOptionsTitleSettingsIcons1 = AV93DDO_TitleSettingsIcons;
-			new wwpbaseobjects.getwwptitlesettingsicons(context ).execute( out  GXt_SdtDVB_SDTDropDownOptionsTitleSettingsIcons1) ;
-			AV93DDO_TitleSettingsIcons = GXt_SdtDVB_SDTDropDownOptionsTitleSettingsIcons1;
+			new wwpbaseobjects.getwwptitlesettingsicons(context ).execute( out  AV93DDO_TitleSettingsIcons) ;
 		}
 
 		protected void E13492( )
