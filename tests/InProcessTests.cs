@@ -23,27 +23,27 @@ public class InProcessTests
    [Fact]
    public void LeavesTheTransactionContextInTheWebSession()
    {
-      PageTests.Seed("J10", "7010", 1);
-      var http = Request("J10,7010", new StringWriter());
+      PageTests.Seed("TRNCONTEXT", "7010", 1);
+      var http = Request("TRNCONTEXT,7010", new StringWriter());
       new polizas_dv_endosos().ProcessRequest(http);
       var trn = XElement.Parse((string)http.Session["TrnContext"]);
       XNamespace ns = "PortalCorredores";
       Assert.Equal("Polizas_dv_Endosos", (string)trn.Element(ns + "CallerObject"));
       Assert.Equal("true", (string)trn.Element(ns + "CallerOnDelete"));
       Assert.Equal("PCTable_Poliza", (string)trn.Element(ns + "TransactionName"));
-      Assert.EndsWith("?J10,7010", (string)trn.Element(ns + "CallerURL"));
-      Assert.Equal(new[] { "PCTable_PolizaSesionId=J10", "PCTable_PolizaaPolizaNumero=7010" }, trn.Descendants(ns + "Attribute").Select(a => (string)a.Element(ns + "AttributeName") + "=" + (string)a.Element(ns + "AttributeValue")));
+      Assert.EndsWith("?TRNCONTEXT,7010", (string)trn.Element(ns + "CallerURL"));
+      Assert.Equal(new[] { "PCTable_PolizaSesionId=TRNCONTEXT", "PCTable_PolizaaPolizaNumero=7010" }, trn.Descendants(ns + "Attribute").Select(a => (string)a.Element(ns + "AttributeName") + "=" + (string)a.Element(ns + "AttributeValue")));
    }
 
    [Fact]
    public void RendersEmbeddedIntoTheCallersOutput()
    {
-      PageTests.Seed("J11", "7011", 3);
+      PageTests.Seed("EMBEDDED", "7011", 3);
       var output = new StringWriter();
       var context = new GxContext(Request("", output));
       var callerMessages = context.GX_msglist;
       var page = new polizas_dv_endosos(context);
-      page.setparameters(new object[] { "J11", "7011" });
+      page.setparameters(new object[] { "EMBEDDED", "7011" });
       page.getresponse("");
       Assert.Same(callerMessages, context.GX_msglist);
       Assert.Equal(new[] { "0", "1", "2" }, PageTests.Col(output.ToString(), "PCTABLE_POLIZAAPOLIZAENDOSONUMERO"));

@@ -1,4 +1,4 @@
-// The page's jobs over HTTP through stubs/gxhost, as a browser uses them.
+// The page over HTTP through stubs/gxhost, as a browser uses it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -44,13 +44,13 @@ public class PageTests
    [Fact]
    public void ListsTheFirstFiftyEndorsementsOfThePolicyOnly()
    {
-      Seed("J1", "7001", 60);
-      Seed("J1B", "7001", 3);
-      Site.Sql("INSERT INTO PCTABLE_POLIZA VALUES ('J1', 100, '7002', 1, 'X', 'X', now(), 1, 0, 'X')");
-      var page = Open("J1", "7001").Page;
+      Seed("LIST", "7001", 60);
+      Seed("LIST-OTHER", "7001", 3);
+      Site.Sql("INSERT INTO PCTABLE_POLIZA VALUES ('LIST', 100, '7002', 1, 'X', 'X', now(), 1, 0, 'X')");
+      var page = Open("LIST", "7001").Page;
       Assert.Contains("<title> Polizas Dv Endosos</title>", page);
       Assert.Equal(Enumerable.Range(0, 50).Select(i => i.ToString()), Col(page, Numero));
-      Assert.Equal(new[] { "J1" }, Col(page, "PCTABLE_POLIZASESIONID").Distinct());
+      Assert.Equal(new[] { "LIST" }, Col(page, "PCTABLE_POLIZASESIONID").Distinct());
       Assert.Equal(new[] { "7001" }, Col(page, "PCTABLE_POLIZAAPOLIZANUMERO").Distinct());
       Assert.Equal(13, Regex.Matches(Regex.Match(page, "<tr><td.*?</tr>").Value, "<td.*?name=\"\\w+_0001\"").Count);
       Assert.Equal(new[] { "02/03/24 10:30", "10.50", "F-1" }, new[] { Col(page, "PCTABLE_POLIZAPOLIZAENDOSOFECHAEMISION")[0], Col(page, "PCTABLE_POLIZAPOLIZAENDOSOMONTO")[0], Col(page, "PCTABLE_POLIZAPLANPAGODOCUMENTADOFOLIO")[0] });
@@ -61,17 +61,17 @@ public class PageTests
    [Fact]
    public void ShowsEachRowsProposalNumberTheLastMatchWinning()
    {
-      Seed("J2", "7002", 3);
+      Seed("PROPOSAL", "7002", 3);
       Site.Sql("DELETE FROM DOCUMENTOS WHERE DocumentosNroPolizaQBE = 7002");
       Site.Sql("INSERT INTO DOCUMENTOS VALUES (7002, 0, 'R1', 'PA', 'l'), (7002, 1, 'R1', 'PB', 'l'), (7002, 1, 'R2', 'PC', 'l')");
-      Assert.Equal(new[] { "PA", "PC", "" }, Col(Open("J2", "7002").Page, "vNROPROPUESTA"));
+      Assert.Equal(new[] { "PA", "PC", "" }, Col(Open("PROPOSAL", "7002").Page, "vNROPROPUESTA"));
    }
 
    [Fact]
    public void SortsByTheChosenColumnAndGoesBackToPageOne()
    {
-      Seed("J3", "7003", 60);
-      var b = Open("J3", "7003");
+      Seed("SORT", "7003", 60);
+      var b = Open("SORT", "7003");
       b.Submit("_EventName", "GRID_NEXTPAGE");
       var page = b.Submit("_EventName", Ddo, "DDO_GRID_Activeeventkey", "<#OrderDSC#>", "DDO_GRID_Selectedvalue_get", "4");
       Assert.Equal(new[] { "630.00", "619.50" }, Col(page, "PCTABLE_POLIZAPOLIZAENDOSOMONTO").Take(2));
@@ -82,8 +82,8 @@ public class PageTests
    [Fact]
    public void EachSortCodeOrdersByItsColumnEitherWay()
    {
-      Seed("J3B", "7003", 60);
-      var b = Open("J3B", "7003");
+      Seed("SORT-CODES", "7003", 60);
+      var b = Open("SORT-CODES", "7003");
       var columns = new[] { Numero, "PCTABLE_POLIZATIPOENDOSONOMBRE", "PCTABLE_POLIZAPOLIZAENDOSOFECHAEMISION", "PCTABLE_POLIZAPOLIZAENDOSOMONTO", "PCTABLE_POLIZAPLANPAGODOCUMENTADOFOLIO" };
       Func<string, IComparable>[] keys = { v => int.Parse(v), v => v, v => DateTime.ParseExact(v, "dd/MM/yy HH:mm", null), v => decimal.Parse(v), v => v };
       for (int code = 1; code <= 5; code++)
@@ -98,8 +98,8 @@ public class PageTests
    [Fact]
    public void FiltersByTypePrefixAndRejectsAnAuxDateThatIsNotADate()
    {
-      Seed("J4", "7004", 60);
-      var b = Open("J4", "7004");
+      Seed("FILTER", "7004", 60);
+      var b = Open("FILTER", "7004");
       var page = Filter(b, "PCTable_PolizaTipoEndosoNombre", "Tipo 1");
       Assert.Equal(20, Col(page, Numero).Count);
       Assert.Equal(new[] { "Tipo 1" }, Col(page, "PCTABLE_POLIZATIPOENDOSONOMBRE").Distinct());
@@ -111,8 +111,8 @@ public class PageTests
    [Fact]
    public void EachFilterKeepsOnlyTheMatchingRows()
    {
-      Seed("J4B", "7004", 60);
-      Func<string, string, string, string, List<string>> rows = (column, text, to, sel) => Col(Filter(Open("J4B", "7004"), column, text, to, sel), Numero);
+      Seed("FILTER-EACH", "7004", 60);
+      Func<string, string, string, string, List<string>> rows = (column, text, to, sel) => Col(Filter(Open("FILTER-EACH", "7004"), column, text, to, sel), Numero);
       Assert.Equal(new[] { "5", "6", "7" }, rows("PCTable_PolizaaPolizaEndosoNumero", "5", "7", ""));
       Assert.Equal(new[] { "57", "58", "59" }, rows("PCTable_PolizaaPolizaEndosoNumero", "57", "", ""));
       Assert.Equal(20, rows("PCTable_PolizaTipoEndosoNombre", "Nada", "", "Tipo 2").Count);
@@ -125,19 +125,19 @@ public class PageTests
    [Fact]
    public void SuggestsTheDistinctValuesOfThisSessionAndPolicy()
    {
-      Seed("J5", "7005", 6);
-      Seed("J5B", "7005", 1);
-      Site.Sql("UPDATE PCTABLE_POLIZA SET PCTable_PolizaTipoEndosoNombre = 'Otra' WHERE PCTable_PolizaSesionId = 'J5B'");
-      Site.Sql("INSERT INTO PCTABLE_POLIZA VALUES ('J5', 100, '7006', 1, 'X', 'Ajena', now(), 1, 0, 'X')");
-      var list = Regex.Match(Open("J5", "7005").Page, "<datalist id=\"DDO_GRID_PCTable_PolizaTipoEndosoNombre\">(.*?)</datalist>").Groups[1].Value;
+      Seed("SUGGEST", "7005", 6);
+      Seed("SUGGEST-OTHER", "7005", 1);
+      Site.Sql("UPDATE PCTABLE_POLIZA SET PCTable_PolizaTipoEndosoNombre = 'Otra' WHERE PCTable_PolizaSesionId = 'SUGGEST-OTHER'");
+      Site.Sql("INSERT INTO PCTABLE_POLIZA VALUES ('SUGGEST', 100, '7006', 1, 'X', 'Ajena', now(), 1, 0, 'X')");
+      var list = Regex.Match(Open("SUGGEST", "7005").Page, "<datalist id=\"DDO_GRID_PCTable_PolizaTipoEndosoNombre\">(.*?)</datalist>").Groups[1].Value;
       Assert.Equal(new[] { "Tipo 0", "Tipo 1", "Tipo 2" }, Regex.Matches(list, "<option value=\"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value));
    }
 
    [Fact]
    public void PagesThroughTheRowsWithoutMovingPastEitherEnd()
    {
-      Seed("J6", "7006", 120);
-      var b = Open("J6", "7006");
+      Seed("PAGE", "7006", 120);
+      var b = Open("PAGE", "7006");
       foreach (var step in new[] { "GRID_NEXTPAGE:2:50", "GRID_LASTPAGE:3:100", "GRID_NEXTPAGE:3:100", "GRID_PREVPAGE:2:50", "GRID_FIRSTPAGE:1:0", "GRID_PREVPAGE:1:0" })
       {
          var s = step.Split(':');
@@ -150,8 +150,8 @@ public class PageTests
    [Fact]
    public void NextAndLastStayOnTheLastFullPage()
    {
-      Seed("J6B", "7006", 100);
-      var b = Open("J6B", "7006");
+      Seed("PAGE-FULL", "7006", 100);
+      var b = Open("PAGE-FULL", "7006");
       Assert.Equal("2", CurrentPage(b.Submit("_EventName", "GRID_LASTPAGE")));
       Assert.Equal(50, Col(b.Page, Numero).Count);
       Assert.Equal("2", CurrentPage(b.Submit("_EventName", "GRID_NEXTPAGE")));
@@ -160,29 +160,29 @@ public class PageTests
    [Fact]
    public void KeepsOrderAndFiltersForTheNextVisit()
    {
-      Seed("J7", "7007", 60);
-      Site.Sql("UPDATE PCTABLE_POLIZA SET PCTable_PolizaPolizaEndosoFechaEmision = '2024-03-20 23:59:30' WHERE PCTable_PolizaSesionId = 'J7' AND PCTable_PolizaSecuencia = 19");
-      var b = Open("J7", "7007");
+      Seed("KEEP", "7007", 60);
+      Site.Sql("UPDATE PCTABLE_POLIZA SET PCTable_PolizaPolizaEndosoFechaEmision = '2024-03-20 23:59:30' WHERE PCTable_PolizaSesionId = 'KEEP' AND PCTable_PolizaSecuencia = 19");
+      var b = Open("KEEP", "7007");
       Filter(b, "PCTable_PolizaPolizaEndosoFechaEmision", "05/03/24", "20/03/24");
       var expected = Col(b.Submit("_EventName", Ddo, "DDO_GRID_Activeeventkey", "<#OrderDSC#>", "DDO_GRID_Selectedvalue_get", "3"), Numero);
-      var page = b.Get("polizas_dv_endosos.aspx?J7,7007");
+      var page = b.Get("polizas_dv_endosos.aspx?KEEP,7007");
       Assert.Equal(expected, Col(page, Numero));
       Assert.Equal(new[] { "18", "17" }, expected.Take(2));
       Assert.Contains("<span class=\"ddo-sortedstatus\">3:DSC</span>", page);
       Assert.Contains("name=\"DDO_GRID_Filteredtext_set\" id=\"DDO_GRID_Filteredtext_set\" value=\"||05/03/24||\"", page);
       Assert.Contains("name=\"DDO_GRID_Filteredtextto_set\" id=\"DDO_GRID_Filteredtextto_set\" value=\"||20/03/24||\"", page);
-      Assert.Equal(Enumerable.Range(0, 50).Select(i => i.ToString()), Col(Open("J7", "7007").Page, Numero));
+      Assert.Equal(Enumerable.Range(0, 50).Select(i => i.ToString()), Col(Open("KEEP", "7007").Page, Numero));
    }
 
    [Fact]
    public void OpensTheEndorsementsDocumentOfTheSignedInBroker()
    {
-      Seed("J8", "7008", 3);
+      Seed("DOCUMENT", "7008", 3);
       Site.Sql("DELETE FROM DOCUMENTOS WHERE DocumentosNroPolizaQBE = 7008");
       Site.Sql("INSERT INTO DOCUMENTOS VALUES (7008, 0, 'R8', 'P', 'http://docs/poliza'), (7008, 1, 'R8', 'P', 'http://docs/endoso1')");
       var b = new Browser(site.Url);
       b.Get("signin.aspx?rut=R8");
-      b.Get("polizas_dv_endosos.aspx?J8,7008");
+      b.Get("polizas_dv_endosos.aspx?DOCUMENT,7008");
       Assert.Contains("<a id=\"POPUP\" href=\"http://docs/poliza\" target=\"_blank\" data-width=\"900\" data-height=\"600\">", b.Submit("_EventName", "VVISUALIZARENDOSOS.CLICK", "_EventRowId", "0001"));
       Assert.Contains("<a id=\"POPUP\" href=\"http://docs/endoso1\"", b.Submit("_EventName", "VVISUALIZARENDOSOS.CLICK", "_EventRowId", "0002"));
    }
@@ -190,12 +190,12 @@ public class PageTests
    [Fact]
    public void SaysWhenTheBrokerHasNoDocumentForTheRow()
    {
-      Seed("J8B", "7018", 3);
+      Seed("NO-DOCUMENT", "7018", 3);
       Site.Sql("DELETE FROM DOCUMENTOS WHERE DocumentosNroPolizaQBE = 7018");
       Site.Sql("INSERT INTO DOCUMENTOS VALUES (7018, 2, 'R9', 'P', 'http://docs/ajeno')");
       var b = new Browser(site.Url);
       b.Get("signin.aspx?rut=R8");
-      b.Get("polizas_dv_endosos.aspx?J8B,7018");
+      b.Get("polizas_dv_endosos.aspx?NO-DOCUMENT,7018");
       var page = b.Submit("_EventName", "VVISUALIZARENDOSOS.CLICK", "_EventRowId", "0003");
       Assert.Contains("Póliza endoso no encontrada.", page);
       Assert.DoesNotContain("id=\"POPUP\"", page);
@@ -204,9 +204,9 @@ public class PageTests
    [Fact]
    public void OpensThePaymentPlansDocumentationAsAPdf()
    {
-      Seed("J9", "7009", 2);
-      Site.Sql("UPDATE PCTABLE_POLIZA SET PCTable_PolizaPlanPagoId = 9009 WHERE PCTable_PolizaSesionId = 'J9' AND PCTable_PolizaSecuencia = 2");
-      var b = Open("J9", "7009");
+      Seed("PLAN", "7009", 2);
+      Site.Sql("UPDATE PCTABLE_POLIZA SET PCTable_PolizaPlanPagoId = 9009 WHERE PCTable_PolizaSesionId = 'PLAN' AND PCTable_PolizaSecuencia = 2");
+      var b = Open("PLAN", "7009");
       var url = Regex.Match(b.Submit("_EventName", "VVISUALIZARPLANPAGO.CLICK", "_EventRowId", "0002"), "class=\"gx-newwindow\" href=\"([^\"]+)\"").Groups[1].Value;
       var pdf = new System.Net.Http.HttpClient().GetByteArrayAsync(site.Url + url).Result;
       using (var doc = PdfDocument.Open(pdf))
@@ -220,10 +220,10 @@ public class PageTests
    [Fact]
    public void SaysWhenThePlanHasNoRows()
    {
-      Seed("J9B", "7009", 2);
-      Site.Sql("UPDATE PCTABLE_POLIZA SET PCTable_PolizaPlanPagoId = 9010 WHERE PCTable_PolizaSesionId = 'J9B' AND PCTable_PolizaSecuencia = 2");
-      var b = Open("J9B", "7009");
-      Site.Sql("UPDATE PCTABLE_POLIZA SET PCTable_PolizaPlanPagoId = 9011 WHERE PCTable_PolizaSesionId = 'J9B'");
+      Seed("PLAN-EMPTY", "7009", 2);
+      Site.Sql("UPDATE PCTABLE_POLIZA SET PCTable_PolizaPlanPagoId = 9010 WHERE PCTable_PolizaSesionId = 'PLAN-EMPTY' AND PCTable_PolizaSecuencia = 2");
+      var b = Open("PLAN-EMPTY", "7009");
+      Site.Sql("UPDATE PCTABLE_POLIZA SET PCTable_PolizaPlanPagoId = 9011 WHERE PCTable_PolizaSesionId = 'PLAN-EMPTY'");
       var page = b.Submit("_EventName", "VVISUALIZARPLANPAGO.CLICK", "_EventRowId", "0002");
       Assert.Contains("Documentación no encontrada", page);
       Assert.DoesNotContain("gx-newwindow", page);
