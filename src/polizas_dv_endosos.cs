@@ -414,7 +414,7 @@ namespace GeneXus.Programs {
             if ( ! wbErr )
             {
                sEvt = cgiGet( "_EventName");
-               sEvtType = cgiGet( "_EventRowId");
+               sEvtRowId = cgiGet( "_EventRowId");
                if ( StringUtil.StrCmp(sEvt, "DDO_GRID.ONOPTIONCLICKED") == 0 )
                {
                   /* Execute user event: Ddo_grid.Onoptionclicked */
@@ -438,7 +438,7 @@ namespace GeneXus.Programs {
                }
                else if ( ( StringUtil.StrCmp(sEvt, "VVISUALIZARENDOSOS.CLICK") == 0 ) || ( StringUtil.StrCmp(sEvt, "VVISUALIZARPLANPAGO.CLICK") == 0 ) )
                {
-                  nGXsfl_18_idx = (int)(NumberUtil.Val( sEvtType, "."));
+                  nGXsfl_18_idx = (int)(NumberUtil.Val( sEvtRowId, "."));
                   sGXsfl_18_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_18_idx, 4, 0), 4, "0");
                   SubsflControlProps_182( ) ;
                   A575PCTable_PolizaaPolizaNumero = cgiGet( edtPCTable_PolizaaPolizaNumero_Internalname);
@@ -754,7 +754,7 @@ namespace GeneXus.Programs {
          GX_FocusControl = "";
          GXKey = "";
          sEvt = "";
-         sEvtType = "";
+         sEvtRowId = "";
          sGXsfl_18_idx = "0001";
          GXt_char2 = "";
          GXt_char3 = "";
@@ -855,7 +855,7 @@ namespace GeneXus.Programs {
       private string GXKey ;
       private string GX_FocusControl ;
       private string sEvt ;
-      private string sEvtType ;
+      private string sEvtRowId ;
       private string sGXsfl_18_idx="0001" ;
       private string GXt_char2 ;
       private string GXt_char3 ;

@@ -137,9 +137,9 @@ namespace GeneXus.Data.NTier
 			short[] skip = null;
 			if (constraints[cursor] != null)
 			{
-				Object[] dynamic = helper.getDynamicStatement(cursor, context, constraints[cursor]);
-				sql = (string)dynamic[0];
-				skip = (short[])dynamic[1];
+				Object[] statement = helper.getDynamicStatement(cursor, context, constraints[cursor]);
+				sql = (string)statement[0];
+				skip = (short[])statement[1];
 			}
 			int n = 0;
 			using (NpgsqlCommand cmd = new NpgsqlCommand(Regex.Replace(sql, @"\?", m => "@p" + n++), context.GetConnection(helper.getDataStoreName())))
