@@ -4,6 +4,7 @@ using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
+using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
 using UglyToad.PdfPig.Writer;
@@ -43,7 +44,7 @@ namespace GeneXus.Programs {
             A580PCTable_PolizaPolizaEndosoMonto = P00042_A580PCTable_PolizaPolizaEndosoMonto[0];
             if ( AV13Line == 0 )
             {
-               AV12Page = AV10Document.AddPage(595, 842);
+               AV12Page = AV10Document.AddPage(PageSize.A4);
                AV12Page.AddText( "Documentacion plan de pago "+StringUtil.Trim( StringUtil.Str( AV8PlanPagoId, 18, 0)), 14, new PdfPoint(40, 800), AV11Font);
                AV13Line = 1;
             }
